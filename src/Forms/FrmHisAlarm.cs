@@ -5,7 +5,7 @@ using SyneTia.ViewModel;
 using SyneTia.Model;
 using SyneTia.Comm;
 using static SyneTia.Comm.ModbusRtu;
-using SyneTia.Comm.CanProtocols;
+using static SyneTia.Comm.CanProtocols;
 using System.Reflection;
 using System.Drawing;
 using static SyneTia.ViewModel.vmStaticData;

@@ -1,5 +1,5 @@
 using SyneTia.Comm;
-using SyneTia.Comm.CanProtocols;
+using static SyneTia.Comm.CanProtocols;
 using SyneTia.Model;
 using SyneTia.ViewModel;
 using System;

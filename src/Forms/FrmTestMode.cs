@@ -1,5 +1,5 @@
 using SyneTia.Comm;
-using SyneTia.Comm.CanProtocols;
+using static SyneTia.Comm.CanProtocols;
 using static SyneTia.Comm.ModbusRtu;
 using SyneTia.Model;
 using SyneTia.Properties;

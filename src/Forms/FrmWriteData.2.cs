@@ -3,8 +3,8 @@ using System.Text;
 using System.Windows.Forms;
 using SyneTia.Model;
 using SyneTia.ViewModel;
-using SyneTia.Comm.ModbusRtu;
-using SyneTia.Comm.CanProtocols;
+using static SyneTia.Comm.ModbusRtu;
+using static SyneTia.Comm.CanProtocols;
 
 namespace SyneTia.Forms
 {

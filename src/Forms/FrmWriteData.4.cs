@@ -1,5 +1,5 @@
-using SyneTia.Comm.CanProtocols;
-using SyneTia.Comm.ModbusRtu;
+using static SyneTia.Comm.CanProtocols;
+using static SyneTia.Comm.ModbusRtu;
 using SyneTia.Model;
 using System;
 using System.Windows.Forms;

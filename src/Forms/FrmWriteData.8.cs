@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using SyneTia.Model;
 using SyneTia.ViewModel;
 using static SyneTia.Model.BtnUtility;
-using RBProtocol;
 
 namespace SyneTia.Forms
 {
