@@ -870,8 +870,12 @@ namespace SyneTia.Comm
                 int idx = (data[0] - 1) * 7;
                 for (int i = idx, j = 1; i < (idx + 7); i++, j += 1)
                 {
-                    // A raw value of 65 is 25 °C. A raw value of 0 is -40 °C.
-                    vmStaticData.vmCellTemp[i] = data[j] - 40;
+                    // A raw value of 65 is 25 °C. A raw value of 0 is -40 °C. Sensors past the
+                    // array length are dropped, as for the cell voltages.
+                    if (i < vmStaticData.vmCellTemp.Length)
+                    {
+                        vmStaticData.vmCellTemp[i] = data[j] - 40;
+                    }
                 }
             }
         }
@@ -907,11 +911,11 @@ namespace SyneTia.Comm
         private void ParsePeriodMsg_0x403(byte[] data)
         {
             byte[] temp = new byte[2] { data[1], data[0] };
-            vmStaticData.vmBatPower = (UInt32)BitConverter.ToUInt16(temp, 0);
+            vmStaticData.vmBatPower = (UInt16)BitConverter.ToUInt16(temp, 0);
 
             temp[0] = data[3];
             temp[1] = data[2];
-            vmStaticData.vmBatEnergy = (UInt32)BitConverter.ToUInt16(temp, 0);
+            vmStaticData.vmBatEnergy = (UInt16)BitConverter.ToUInt16(temp, 0);
 
             vmStaticData.vmMosTemp = data[4] - 40;
             vmStaticData.vmAmbientTemp = data[5] - 40;

@@ -153,25 +153,25 @@ namespace SyneTia.Comm
 			// gives 50.0.
 			vmStaticData.vmCurrent = ((double)Buffer[57] - 30000) / 10;// 20
 			vmStaticData.vmSoc = (double)Buffer[58]/10;  // 30
-			vmStaticData.vmLife = (double)Buffer[59];  // 40
-			vmStaticData.vmVoltNum = (double)Buffer[60];  // 50
-			vmStaticData.vmTempNum = (double)Buffer[61]; // 60
+			vmStaticData.vmLife = (ushort)Buffer[59];  // 40
+			vmStaticData.vmVoltNum = (ushort)Buffer[60];  // 50
+			vmStaticData.vmTempNum = (ushort)Buffer[61]; // 60
 			vmStaticData.vmBatMaxVolt  = (double)Buffer[62] / 1000;// 70
-			vmStaticData.vmBatMaxVoltNo = (double)Buffer[63]; // 80
+			vmStaticData.vmBatMaxVoltNo = (ushort)Buffer[63]; // 80
 			vmStaticData.vmBatMinVolt = (double)Buffer[64] / 1000;// 90
-			vmStaticData.vmBatMinVoltNo = (double)Buffer[65]; // 100
+			vmStaticData.vmBatMinVoltNo = (ushort)Buffer[65]; // 100
 			vmStaticData.vmBatDeltaVolt = (double)Buffer[66] / 1000; // 110
 			vmStaticData.vmBatMaxTemp = (double)Buffer[67] - 40; // 120
-			vmStaticData.vmBatMaxTempNo = (double)Buffer[68]; // 130
+			vmStaticData.vmBatMaxTempNo = (ushort)Buffer[68]; // 130
 			vmStaticData.vmBatMinTemp = (double)Buffer[69] - 40; // 140
-			vmStaticData.vmBatMinTempNo = (double)Buffer[70]; // 150
-			vmStaticData.vmBatDeltaTemp = (double)Buffer[71]; // 160
-			vmStaticData.vmBatChgDsgSt = (double)Buffer[72]; // 170
-			vmStaticData.vmBatChargeSt = (double)Buffer[73]; // 180
-			vmStaticData.vmBatLoadSt = (double)Buffer[74]; // 190
+			vmStaticData.vmBatMinTempNo = (ushort)Buffer[70]; // 150
+			vmStaticData.vmBatDeltaTemp = (ushort)Buffer[71]; // 160
+			vmStaticData.vmBatChgDsgSt = (ushort)Buffer[72]; // 170
+			vmStaticData.vmBatChargeSt = (ushort)Buffer[73]; // 180
+			vmStaticData.vmBatLoadSt = (ushort)Buffer[74]; // 190
 			vmStaticData.vmBatRemainCap = (double)Buffer[75]/10; // 200
-			vmStaticData.vmBatCycleCount = (double)Buffer[76]; // 210
-			vmStaticData.vmBatBalSt = (double)Buffer[77]; // 220
+			vmStaticData.vmBatCycleCount = (ushort)Buffer[76]; // 210
+			vmStaticData.vmBatBalSt = (ushort)Buffer[77]; // 220
 			// Only the magnitude is kept: raw 29000 and raw 31000 both give 1.000, and raw 30000
 			// gives 0.
 			if (Buffer[78] > 30000)
@@ -189,21 +189,21 @@ namespace SyneTia.Comm
 				vmStaticData.vmBatBalPos[2 * i] = BitConverter.GetBytes(Buffer[79+i])[0];
 				vmStaticData.vmBatBalPos[2 * i+1] = BitConverter.GetBytes(Buffer[79+i])[1];
 			}
-			vmStaticData.vmChgMosSt = (double)Buffer[82]; // 270
-			vmStaticData.vmDsgMosSt = (double)Buffer[83]; // 280
-			vmStaticData.vmPchMosSt = (double)Buffer[84]; // 290
-			vmStaticData.vmHeatMosSt = (double)Buffer[85]; // 300
-			vmStaticData.vmFanMosSt = (double)Buffer[86]; // 310
+			vmStaticData.vmChgMosSt = (ushort)Buffer[82]; // 270
+			vmStaticData.vmDsgMosSt = (ushort)Buffer[83]; // 280
+			vmStaticData.vmPchMosSt = (ushort)Buffer[84]; // 290
+			vmStaticData.vmHeatMosSt = (ushort)Buffer[85]; // 300
+			vmStaticData.vmFanMosSt = (ushort)Buffer[86]; // 310
 			vmStaticData.vmBatAvgVolt = (double)Buffer[87] / 1000; // 320
 
-			vmStaticData.vmBatPower = (double)Buffer[88];				// 330
-			vmStaticData.vmBatEnergy = (double)Buffer[89];               // 340
+			vmStaticData.vmBatPower = (ushort)Buffer[88];				// 330
+			vmStaticData.vmBatEnergy = (ushort)Buffer[89];               // 340
 			vmStaticData.vmMosTemp = (double)Buffer[90] - 40;        // 350
 			vmStaticData.vmAmbientTemp = (double)Buffer[91] - 40;    // 360
 			vmStaticData.vmHeatTemp = (double)Buffer[92] - 40; // 370
 			vmStaticData.vmHeatCur = (double)Buffer[93]/10; // 380
-			vmStaticData.vmRemainMail = (double)Buffer[94]; // 390
-			vmStaticData.vmLimitCurSt= (double)Buffer[95]; // 400
+			vmStaticData.vmRemainMail = (ushort)Buffer[94]; // 390
+			vmStaticData.vmLimitCurSt= (ushort)Buffer[95]; // 400
 			vmStaticData.vmLimitCurValue = ((double)Buffer[96] - 30000)/1000; // 405
 			for(int i=0;i<3;i++)
             {
@@ -212,7 +212,7 @@ namespace SyneTia.Comm
 				vmStaticData.vmRtc[2 * i+1] = BitConverter.GetBytes(Buffer[97 + i])[0];
 			}
 
-			vmStaticData.vmRemainChgTime = (double)Buffer[100]; // 470
+			vmStaticData.vmRemainChgTime = (ushort)Buffer[100]; // 470
 			// One register packs both: DI in the low byte, DO in the high byte.
 			vmStaticData.vmDiSt = BitConverter.GetBytes(Buffer[101])[0];
 			vmStaticData.vmDoSt = BitConverter.GetBytes(Buffer[101])[1];
@@ -223,8 +223,8 @@ namespace SyneTia.Comm
 			}
 
 			vmStaticData.vmBackUpCur = ((double)Buffer[106]-30000)/10; // 510
-			vmStaticData.vmWakeUpSource = (double)Buffer[107]; // 510
-			vmStaticData.vmWakeUpSource2 = (double)Buffer[108]; // 510
+			vmStaticData.vmWakeUpSource = (ushort)Buffer[107]; // 510
+			vmStaticData.vmWakeUpSource2 = (ushort)Buffer[108]; // 510
 			for(int i=0;i<7;i++)
             {
 				// These error words are stored low byte first, the reverse of vmBatError above.
@@ -234,9 +234,9 @@ namespace SyneTia.Comm
 			vmStaticData.vmAfeCur = ((double)Buffer[116]-30000)/10; // 690
 			vmStaticData.vmAfeCurFactor = (double)Buffer[117]/1000; // 700
 			vmStaticData.vmAfeCurOffset = (double)Buffer[118]/10; // 710
-			vmStaticData.vmAfeCurAd = (double)Buffer[119]; // 720
+			vmStaticData.vmAfeCurAd = (ushort)Buffer[119]; // 720
 			vmStaticData.vmPwm1Duty = (double)Buffer[120]/10; // 730
-			vmStaticData.vmModbusRes1 = (double)Buffer[121]; // 750
+			vmStaticData.vmModbusRes1 = (ushort)Buffer[121]; // 750
 			for (int i = 0; i < 2; i++)
 			{
 				// vmBlueToothVer is also written from registers 525-526 by ReadData0x200to0x220;
@@ -245,9 +245,9 @@ namespace SyneTia.Comm
 				vmStaticData.vmBlueToothVer[i * 2+1] = BitConverter.GetBytes(Buffer[122 + i])[0];
 			}
 
-			vmStaticData.vmModbusRes4 = (double)Buffer[124]; // 770
-			vmStaticData.vmModbusRes5 = (double) Buffer[125]; // 780
-			vmStaticData.vmModbusRes6 = (double) Buffer[126]; // 790
+			vmStaticData.vmModbusRes4 = (ushort)Buffer[124]; // 770
+			vmStaticData.vmModbusRes5 = (ushort)Buffer[125]; // 780
+			vmStaticData.vmModbusRes6 = (ushort)Buffer[126]; // 790
 		}
 
 		/*@Function Read Data 0x100 - 0x177*/
@@ -273,23 +273,23 @@ namespace SyneTia.Comm
 			vmStaticData.vmNvmBatDsgTotolCap = ((Buffer[271 - b] * 65536 + Buffer[272 - b])) / 1000;    // 160
 			vmStaticData.vmNvmHeatStartT = ((double)Buffer[273 - b])-40; //170
 			vmStaticData.vmNvmHeatEndT = ((double)Buffer[274 - b])- 40; // 180
-			vmStaticData.vmNvmBatType = (double)Buffer[275 - b]; // 190
+			vmStaticData.vmNvmBatType = (ushort)Buffer[275 - b]; // 190
 			vmStaticData.vmNvmBatActVolt = (double)Buffer[276 - b]/1000; // 200
 			// Stored in units of 10, so raw 6 gives 60.
-			vmStaticData.vmNvmBatSleepTime = (double)Buffer[277 - b]*10; // 210
+			vmStaticData.vmNvmBatSleepTime = Buffer[277 - b] * 10; // 210
 			vmStaticData.vmNvmSoc = (double)Buffer[278 - b]/10; // 220
 			vmStaticData.vmNvmSoh = (double)Buffer[279 - b] / 10; // 230
 			vmStaticData.vmNvmSohFactor = (double)Buffer[280 - b] / 10; //240
-			vmStaticData.vmNvmBalSwitch = (double)Buffer[281 - b]; // 250
+			vmStaticData.vmNvmBalSwitch = (ushort)Buffer[281 - b]; // 250
 			vmStaticData.vmNvmBalStartVolt = (double)Buffer[282 - b] / 1000; // 260
 			vmStaticData.vmNvmBalDeltaVolt = (double)Buffer[283 - b] / 1000; // 270
 			vmStaticData.vmNvmBalMaxCur = (double)Buffer[284 - b] / 10; // 280
 			vmStaticData.vmNvmLimitMaxCur = (double)Buffer[285 - b]/10; // 290
 			vmStaticData.vmNvmSamplingRes = ((double)Buffer[286 - b])/1000; // 300
 			vmStaticData.vmNvmDriftCur = (double)Buffer[287 - b]/10; // 310
-			vmStaticData.vmNvmKeyLogic = (double)Buffer[288 - b]; // 320
-			vmStaticData.vmNvmChgMosBit = (double)Buffer[289 - b]; // 330
-			vmStaticData.vmNvmDsgMosBit = (double)Buffer[290 - b]; // 340
+			vmStaticData.vmNvmKeyLogic = (ushort)Buffer[288 - b]; // 320
+			vmStaticData.vmNvmChgMosBit = (ushort)Buffer[289 - b]; // 330
+			vmStaticData.vmNvmDsgMosBit = (ushort)Buffer[290 - b]; // 340
 			for(int i=0;i<3;i++)
             {
 				vmStaticData.vmNvmRtc[2 * i] = BitConverter.GetBytes(Buffer[291+i-b])[1];
@@ -305,11 +305,11 @@ namespace SyneTia.Comm
 				vmStaticData.vmNvmMakeDate[2* i] = BitConverter.GetBytes(Buffer[297 + i - b])[1];
 				vmStaticData.vmNvmMakeDate[2 * i + 1] = BitConverter.GetBytes(Buffer[297 + i - b])[0];
 			}
-			vmStaticData.vmNvmInvPort = (double)Buffer[299 - b]; // 260
-			vmStaticData.vmNvmInvPortocols = (double)Buffer[300 - b]; // 270
-			vmStaticData.vmNvmBaudrateIdx = (double)Buffer[301 - b]; // 280
-			vmStaticData.vmNvmStrongSwitch = (double)Buffer[302 - b]; // 290
-			vmStaticData.vmNvmHeatSwitch = (double)Buffer[303 - b]; // 300
+			vmStaticData.vmNvmInvPort = (ushort)Buffer[299 - b]; // 260
+			vmStaticData.vmNvmInvPortocols = (ushort)Buffer[300 - b]; // 270
+			vmStaticData.vmNvmBaudrateIdx = (ushort)Buffer[301 - b]; // 280
+			vmStaticData.vmNvmStrongSwitch = (ushort)Buffer[302 - b]; // 290
+			vmStaticData.vmNvmHeatSwitch = (ushort)Buffer[303 - b]; // 300
 																	 //Voltage
 			
 			vmStaticData.vmNvmCellVoltHigh[0,1] = ((double)Buffer[304 - b])/1000;   // 310
@@ -387,16 +387,16 @@ namespace SyneTia.Comm
 			vmStaticData.vmNvmAmTHigh[1, 1] = ((double)Buffer[363 - b]) - 40;   // 900
 			vmStaticData.vmNvmAmTHigh[1, 0] = ((double)Buffer[364 - b]) - 40;   // 910
 			vmStaticData.vmNvmAmTHighFlt[1, 1] =((double)Buffer[365 - b])/1000; // 920
-			vmStaticData.vmNvmShortCircuitCur = (double)Buffer[366 - b]; // 930
-			vmStaticData.vmNvmShortCircuitDelay = (double)Buffer[367 - b]; // 940
-			vmStaticData.vmNvmCanResBit = (double)Buffer[368 - b];  // 950
-			vmStaticData.vmNvmRs485ResBit = (double)Buffer[369 - b]; // 960
-			vmStaticData.vmNvmBuzzerBit = (double)Buffer[370 - b]; // 970
+			vmStaticData.vmNvmShortCircuitCur = (ushort)Buffer[366 - b]; // 930
+			vmStaticData.vmNvmShortCircuitDelay = (ushort)Buffer[367 - b]; // 940
+			vmStaticData.vmNvmCanResBit = (ushort)Buffer[368 - b];  // 950
+			vmStaticData.vmNvmRs485ResBit = (ushort)Buffer[369 - b]; // 960
+			vmStaticData.vmNvmBuzzerBit = (ushort)Buffer[370 - b]; // 970
 			vmStaticData.vmNvmSocCur = (double)Buffer[371 - b] / 10; // 980
-			vmStaticData.vmNvmFunction1 = (double)Buffer[372 - b]; // 990
-			vmStaticData.vmNvmFunction2 = (double)Buffer[373 - b]; // 1000
-			vmStaticData.vmNvmCadcBit = (double)Buffer[374 - b]; // 1010
-			vmStaticData.vmNvmShortCircuitBit = (double)Buffer[375 - b]; // 1020
+			vmStaticData.vmNvmFunction1 = (ushort)Buffer[372 - b]; // 990
+			vmStaticData.vmNvmFunction2 = (ushort)Buffer[373 - b]; // 1000
+			vmStaticData.vmNvmCadcBit = (ushort)Buffer[374 - b]; // 1010
+			vmStaticData.vmNvmShortCircuitBit = (ushort)Buffer[375 - b]; // 1020
 		}
 
 		/*@Function Read Data 0x178 - 0x1df*/

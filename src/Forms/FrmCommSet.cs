@@ -666,7 +666,8 @@ namespace SyneTia.Forms
                 m_canind = (uint)cb_CANChannel.SelectedIndex;
                 m_baudRate = m_arrCanBaudRate[cbCanBoudRate.SelectedIndex];
                 // The selected combo box indexes map to device type and baud codes through the
-                // tables filled in InitCanComm.
+                // tables filled in InitCanComm. Device type 1 (PCAN) selects the PCAN-Basic backend.
+                m_canDev.canBoxSeclectType = (m_devtype == 1) ? 1u : 0u;
                 if (m_canDev.OpenCan(m_devtype, m_devind, m_canind, m_baudRate))
                 {
                     if (vmStaticData.CheckLangIsChinese())

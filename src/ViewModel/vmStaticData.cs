@@ -829,8 +829,9 @@ namespace SyneTia.ViewModel
 
         /// <summary>
         /// Decodes one alarm record from vmAlarmData into display strings in vmAlarmList. It
-        /// returns true only when byte 127 equals CalcCheckSum over the first 128 bytes. The list
-        /// is filled even when the check fails, so callers must test the result before trusting it.
+        /// returns true only when byte 127 equals CalcCheckSum of the 128-byte record (the sum of
+        /// bytes 0..126). The list is filled even when the check fails, so callers must test the
+        /// result before trusting it.
         /// </summary>
         public static bool ParseEventAlarm()
         {
@@ -951,8 +952,9 @@ namespace SyneTia.ViewModel
 
             // Offsets 96..97 fill slot 6 last, after the per-cell fields.
             vmAlarmList[6] = (vmUtility.ConvertUint16(vmAlarmData, 96) / 10.0).ToString();
-            // The checksum covers bytes 0..127 and is compared against byte 127. vmAlarmData holds
-            // 140 bytes, so bytes 128 and above are never read here.
+            // The 128-byte record ends with its checksum: CalcCheckSum sums bytes 0..126 and the
+            // result is compared against byte 127. vmAlarmData holds 140 bytes, so bytes 128 and
+            // above are never read here.
             byte checksum = vmUtility.CalcCheckSum(vmAlarmData, 128);
             if (vmAlarmData[127] == checksum) return true;
             return false;
