@@ -230,6 +230,7 @@ namespace SyneTia.Forms
                     }
                     m_SerialPort.ClosePort();
                     vmStaticData.vmCommType = vmStaticData.eCommType.E_COMM_NONE;
+                    m_SerialPort.PostCommSt(false);
                 }
             }
         }
@@ -644,6 +645,7 @@ namespace SyneTia.Forms
             {
                 m_canDev.CloseCan(m_devtype, m_devind, m_canind);
                 vmStaticData.vmCommType = vmStaticData.eCommType.E_COMM_NONE;
+                m_SerialPort.PostCommSt(false);
                 if (vmStaticData.CheckLangIsChinese())
                 {
                     btn_openCan.Text = "打开CAN";
