@@ -264,9 +264,11 @@ namespace SyneTia.Forms
         {
             string Msg = "";
             Msg += vmStaticData.vmCurAlarmNo.ToString() + ",";
-            foreach (string str in vmStaticData.vmAlarmList)
+            // Only the 47 slots the header names (ParseEventAlarm fills 0-46); the rest of
+            // vmAlarmList holds leftovers.
+            for (int i = 0; i < 47; i++)
             {
-                Msg += str + ",";
+                Msg += vmStaticData.vmAlarmList[i] + ",";
             }
             Msg += "\r\n";
             vmUtility.WriteTxtFile(ExcelPath, Msg);

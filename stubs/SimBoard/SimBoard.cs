@@ -5,6 +5,9 @@
 //  - CAN frames (as src/Comm/CanProtocols.cs parses them) carried over loopback UDP by the adapter
 //    stand-ins, at SIMBOARD_CAN (default 127.0.0.1:15760): 13-byte datagrams, id (big-endian), length, 8 data bytes.
 // "mono SimBoard.exe set REG VALUE" changes one register of the running board (decimal or 0x.. numbers).
+// Registers of the table that stand for a faulty board: 0x2F0 nonzero = it refuses upgrade requests (with
+// that cause, 1-10) and erasing the alarm records; 0x2F1 nonzero = it answers nothing on either link;
+// 0x2F2 nonzero = the register with that number is write-protected (Modbus exception 03, CAN reply 0).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -134,6 +137,8 @@ static class SimBoard
         }
     }
 
+    static bool Locked(int reg, int n) { return R[0x2F2] != 0 && R[0x2F2] >= reg && R[0x2F2] < reg + n; }
+
     static void Write(int reg, int v)
     {
         if (reg < 0 || reg >= R.Length) return;
@@ -229,6 +234,19 @@ static class SimBoard
             acc.AddRange(buf.Take(n));
             while (acc.Count >= 8)
             {
+                if (acc[0] == 'A' && acc[1] == 'T') // the Bluetooth module's AT commands: the name query
+                {
+                    int end = acc.IndexOf((byte)'\n');
+                    if (end < 0) break;
+                    string cmd = Encoding.ASCII.GetString(acc.Take(end + 1).ToArray()).Trim();
+                    acc.RemoveRange(0, end + 1);
+                    string answer;
+                    lock (R) answer = cmd == "AT+NAME=?" ? "+NAME=" + Encoding.ASCII.GetString(H(0x203, 10)).TrimEnd('\0') : "ERROR";
+                    Console.WriteLine("{0} -> {1}", cmd, answer);
+                    byte[] text = Encoding.ASCII.GetBytes(answer);
+                    write(m, text, (IntPtr)text.Length);
+                    continue;
+                }
                 int fn = acc[1], len = fn == 0x10 ? 8 + 2 * (acc[4] << 8 | acc[5]) : 8;
                 if (acc[0] < 0x81 || acc[0] > 0x90 || fn != 3 && fn != 6 && fn != 0x10 || len > 300) { acc.RemoveAt(0); continue; }
                 if (acc.Count < len) break;
@@ -237,7 +255,7 @@ static class SimBoard
                 acc.RemoveRange(0, len);
                 byte[] reply;
                 lock (R) reply = f[0] == 0x80 + Addr ? Modbus(f) : null;
-                if (reply != null) write(m, reply, (IntPtr)reply.Length);
+                if (reply != null && R[0x2F1] == 0) write(m, reply, (IntPtr)reply.Length);
             }
         }
     }
@@ -254,15 +272,16 @@ static class SimBoard
             return WithCrc(P(me, 3, data.Length, data));
         }
         Console.WriteLine("modbus write 0x{0:X3} ({1})", reg, fn == 6 ? "value " + val : val + " registers");
+        if (Locked(reg, fn == 6 ? 1 : val)) return WithCrc(P(me, fn | 0x80, 3)); // illegal data value
         if (fn == 6)
         {
-            if (reg == 0x3000) His.Clear(); else Write(reg, val);
+            if (reg == 0x3000) { if (R[0x2F0] == 0) His.Clear(); else val = 0; } else Write(reg, val);
             return WithCrc(P(me, 6, (ushort)reg, (ushort)val));
         }
         ushort[] w = Enumerable.Range(0, val).Select(i => (ushort)(f[6 + 2 * i] << 8 | f[7 + 2 * i])).ToArray();
         int answer = val;
         if (reg == 0xF05) answer = 0xAA;                  // upgrade query: this is a master
-        else if (reg == 0xF01) { blocks = 0; answer = 0xAA00; } // upgrade request accepted
+        else if (reg == 0xF01) { blocks = 0; answer = R[0x2F0] == 0 ? 0xAA00 : 0x5500 | R[0x2F0] & 0xFF; } // upgrade request accepted or refused
         else if (reg == 0xF02)
         {
             byte[] b = w.Skip(2).Take(128).SelectMany(x => new[] { (byte)(x >> 8), (byte)x }).ToArray();
@@ -315,7 +334,7 @@ static class SimBoard
             Console.WriteLine("set 0x{0:X3} = {1}", Num(a[1]), Num(a[2]));
             return;
         }
-        if (d.Length < 13) return;
+        if (d.Length < 13 || R[0x2F1] != 0) return;
         host = from;
         uint id = (uint)(d[0] << 24 | d[1] << 16 | d[2] << 8 | d[3]);
         byte[] data = d.Skip(5).Take(8).ToArray();
@@ -369,8 +388,9 @@ static class SimBoard
         if (get || id >= 0x1680 && id <= 0x1691)
         {
             int reg = ThrReg(id - (get ? 0x16B0 : 0x1680), d[2]);
-            if (!get && reg >= 0) Write(reg, d[3] << 8 | d[4]);
-            Send(rid, get ? P(1, 2, d[2], reg >= 0 ? R[reg] : (ushort)0) : P(reg >= 0 ? 1 : 0));
+            bool ok = reg >= 0 && !Locked(reg, 1);
+            if (!get && ok) Write(reg, d[3] << 8 | d[4]);
+            Send(rid, get ? P(1, 2, d[2], reg >= 0 ? R[reg] : (ushort)0) : P(ok ? 1 : 0));
             return;
         }
         for (int i = 0; i < Map.Length; i += 4)
@@ -386,6 +406,8 @@ static class SimBoard
             if (id == Map[i])
             {
                 Console.WriteLine("can set 0x{0:X4}: {1}", id, BitConverter.ToString(d));
+                if (Locked(reg, Math.Max(n, 1))) { Send(rid, P(0)); return; }
+                if (id == 0x1622) Write(0x12B, d[1]); // inverter brand and port type in one frame
                 if (n == 0) Write(reg, id == 0x1604 ? d[1] : d[0]);
                 else if (n <= 4) for (int j = 0; j < n; j++) Write(reg + j, d[2 * j] << 8 | d[2 * j + 1]);
                 else for (int j = 0; j < 7 && d[0] > 0 && d[0] * 7 - 7 + j < 2 * n; j++) SetByte(reg, d[0] * 7 - 7 + j, d[1 + j]);
@@ -402,14 +424,14 @@ static class SimBoard
             return;
         }
         Console.WriteLine("can command 0x{0:X4}: {1}", id, BitConverter.ToString(d));
-        if (id == 0x1638) His.Clear();
+        if (id == 0x1638 && R[0x2F0] == 0) His.Clear();
         else if (id == 0x1650 && (d[1] == 0 || d[1] == 3 || d[1] == 4)) Write(d[1] == 0 ? 0xFA : d[1] == 3 ? 0xFB : 0x1F8, d[0]);
-        Send(rid, P(1));
+        Send(rid, P(id == 0x1638 && R[0x2F0] != 0 ? 0 : 1));
     }
 
     static void CanUpgrade(int dd, byte[] d)
     {
-        if (dd == 1) { blocks = 0; Send(Rid(0, 1), P(0xAA, 0)); Console.WriteLine("upgrade request accepted"); }
+        if (dd == 1) { blocks = 0; Send(Rid(0, 1), P(R[0x2F0] == 0 ? 0xAA : 0x55, R[0x2F0] & 0xFF)); Console.WriteLine("upgrade request answered, refusal 0x2F0 = {0}", R[0x2F0]); }
         else if (dd == 2) { blkNo = (d[0] << 24 | d[1] << 16 | d[2] << 8 | d[3]) / 256; blkPos = 0; }
         else if (dd == 3 && blkPos < 256) { Array.Copy(d, 0, blk, blkPos, 8); blkPos += 8; }
         else if (dd == 4)
