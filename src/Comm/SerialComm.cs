@@ -2,6 +2,7 @@ using SyneTia.ViewModel;
 using System;
 using System.Collections.Generic;
 using System.IO.Ports;
+using System.Text;
 
 namespace SyneTia.Comm
 {
@@ -22,6 +23,15 @@ namespace SyneTia.Comm
         /// </summary>
         int m_receiveTimeOut;
         const int ReceiveTimeOutLimit = 5000;
+
+        /// <summary>
+        /// Bluetooth AT check, started by FrmTestMode (vmCheckAt = 1): the name query goes out in
+        /// place of a Modbus frame, FrmCommSet collects the text that comes back into
+        /// vmBlueToothMac while vmCheckAt is 2, and after AtWaitLimit ms without Modbus traffic the
+        /// text is shown (0x2FF2) and the check ends.
+        /// </summary>
+        int m_atWait;
+        const int AtWaitLimit = 1000;
 
         /// <summary>
         /// hWnd is the main form: every message goes there.
@@ -75,12 +85,32 @@ namespace SyneTia.Comm
 
         /// <summary>
         /// Runs every 100 ms while the serial link is open: sends the next frame (a queued request
-        /// first, else the next periodic read), updates the link status from the silence count and
-        /// ages the pending requests.
+        /// first, else the next periodic read; none during a Bluetooth AT check), updates the link
+        /// status from the silence count and ages the pending requests.
         /// </summary>
         public void ProcessSendMsg()
         {
-            List<byte> frame = new ModbusRtu().GetBytesToModbusRtuSendBuffer();
+            List<byte> frame = new List<byte>();
+            if (vmStaticData.vmCheckAt == 1)
+            {
+                vmStaticData.vmBlueToothMac = "";
+                vmStaticData.vmCheckAt = 2;
+                m_atWait = 0;
+                frame.AddRange(Encoding.ASCII.GetBytes("AT+NAME=?\r\n"));
+            }
+            else if (vmStaticData.vmCheckAt == 2)
+            {
+                m_atWait += 100;
+                if (m_atWait >= AtWaitLimit)
+                {
+                    vmStaticData.vmCheckAt = 0;
+                    Win32API.PostMessage(m_hWnd, 0x2FF2, 0, 0);
+                }
+            }
+            else
+            {
+                frame = new ModbusRtu().GetBytesToModbusRtuSendBuffer();
+            }
             if (frame.Count > 0 && m_serialPort.IsOpen)
             {
                 try

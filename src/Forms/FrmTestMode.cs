@@ -167,8 +167,8 @@ namespace SyneTia.Forms
             comboBoxInvPort.SelectedIndex = 0;
             comboBoxInvProtocols.SelectedIndex = 0;
 
-            // This clears and refills the key-logic items, which resets its SelectedIndex to -1.
-            // It must run before the index is set to 0 below.
+            // This fills the key-logic items, keeping SelectedIndex (still -1 here). It must run
+            // before the index is set to 0 below.
             FrmTestMode_ChangeLang();
             comboBoxBuzzerBit.SelectedIndex = 0;
             comboBoxKeyLogic.SelectedIndex = 0;
@@ -196,6 +196,7 @@ namespace SyneTia.Forms
         /// </summary>
         public void FrmTestMode_ChangeLang()
         {
+            int keyIndex = comboBoxKeyLogic.SelectedIndex;
             comboBoxKeyLogic.Items.Clear();
             if (vmStaticData.CheckLangIsChinese())
             {
@@ -211,6 +212,8 @@ namespace SyneTia.Forms
                 comboBoxKeyLogic.Items.Add("Dis and Sleep");
                 comboBoxKeyLogic.Items.Add("Chg and Dis");
             }
+            // The choice survives a language switch (-1 before the first Load).
+            comboBoxKeyLogic.SelectedIndex = keyIndex;
         }
         /// <summary>
         /// Puts every result icon into the pending state and blanks the read-back labels, so stale
@@ -958,10 +961,11 @@ namespace SyneTia.Forms
             }
             else if (vmStaticData.CheckPortCan())
             {
-                // The CAN protocol carries the inverter brand and type in one frame. The GET that
-                // follows reads the stored value back to refresh the label.
+                // The CAN protocol carries the inverter brand (byte 0, as the GET reply reads it)
+                // and the port type (byte 1) in one frame. The GET that follows reads the stored
+                // value back to refresh the label.
                 byte[] Data = new byte[8];
-                Data[0] = (byte)comboBoxInvPort.SelectedIndex;
+                Data[1] = (byte)comboBoxInvPort.SelectedIndex;
                 Data[0] = (byte)comboBoxInvProtocols.SelectedIndex;
                 RequestEventSend(CANID.E_CANID_SET_INVERTER_PRO, Data);//CAN协议中的逆变器品牌和逆变器类型放在一起
                 // Each CAN SET in this file is followed by its GET, so the page shows what the
@@ -1429,10 +1433,15 @@ namespace SyneTia.Forms
             }
         }
 
+        /// <summary>
+        /// Sends the short-circuit switch and then the address (a new address makes the board stop
+        /// answering the old one), both counted in the address group.
+        /// </summary>
         private void btnSet1_Click(object sender, EventArgs e)
         {
             btnEvent_Set1Result(2);
-            if (btnEvent_SetBmsAddress() == 0)
+            int retPch = btnEvent_SetPchFunction();
+            if (btnEvent_SetBmsAddress() == 0 || retPch == 0)
             {
                 btnEvent_Set1Result(0);
             }
@@ -1440,7 +1449,7 @@ namespace SyneTia.Forms
 
         /// <summary>
         /// The switch picture only changes local state here. The new value reaches the BMS through
-        /// btnEvent_SetPchFunction and is written to the saved config.
+        /// btnEvent_SetPchFunction when btnSet1 is pressed, and is written to the saved config.
         /// </summary>
         private void pictureBoxPchSwitch_Click(object sender, EventArgs e)
         {
