@@ -128,10 +128,12 @@ namespace SyneTia.ViewModel
         }
 
         /// <summary>
-        /// Reads the chosen file into strPackFile; Cancel leaves strPackFile as it was.
+        /// Reads the chosen file into strPackFile; Cancel leaves it empty, so the loader that runs
+        /// after the dialog either way changes nothing.
         /// </summary>
         public static void LoadFileDialog()
         {
+            strPackFile = "";
             using (OpenFileDialog dlg = new OpenFileDialog())
             {
                 dlg.Filter = "*.txt|*.txt|*.*|*.*";
