@@ -18,5 +18,6 @@ tty=${SIMBOARD_TTY:-/dev/ttyUSB0}
 trap 'kill $board 2>/dev/null || true; [ ! -L "$tty" ] || rm -f "$tty"' EXIT
 sleep 1
 kill -0 $board || { echo "The simulated board did not start." >&2; exit 1; }
+export PATH="$root/stubs/help:$PATH"
 run=(env LD_PRELOAD="$out/libptyioctl.so" MONO_IOMAP=all mono SyneTiaLauncher.exe "$@")
 if [ -n "${DISPLAY:-}" ]; then "${run[@]}"; else xvfb-run -a -s "-screen 0 1600x1000x24" "${run[@]}"; fi

@@ -154,8 +154,9 @@ namespace SyneTia.Forms
             try
             {
                 m_SerialPort.OpenPort(cbSerialNo.Text.ToString(), Convert.ToInt32(cbSerialBaudRate.Text.ToString()), StopBits.One, (Parity)cbParity.SelectedIndex);
-                // The handler is attached on every successful open, including the reopen attempted
-                // from the receive handler's catch block.
+                // Detached first, so a reopen (also the one from the receive handler's catch block)
+                // leaves one handler on the port.
+                m_SerialPort.m_serialPort.DataReceived -= mySerialPort_DataReceived;
                 m_SerialPort.m_serialPort.DataReceived += mySerialPort_DataReceived;
                 m_SerialPort.PostCommSt(false);
                 vmStaticData.vmCommType = vmStaticData.eCommType.E_COMM_SERIAL;

@@ -98,6 +98,7 @@ namespace SyneTia.Forms
             lblDeltaV.Text = string.Empty;
             lblDeltaT.Text = string.Empty;
             lblSoh.Text = string.Empty;
+            lblSop.Text = string.Empty;
 
             FrmLiveData_CellVRefresh();
 

@@ -239,6 +239,7 @@ namespace SyneTia.Forms
             frmLiveData_Vrb.FrmLiveData_Refresh();
             frmTestMode_Vrb.FrmTestMode_ChangeLang();
             frmUpgrade_Vrb.FrmUpgrade_ChangeLanguage();
+            menuAddress.Text = "> BMS " + vmStaticData.vmAddress.ToString("D2");
         }
                        
         private void menuAddress_Click(object sender, EventArgs e)
@@ -481,6 +482,10 @@ namespace SyneTia.Forms
             else
             {
                 frmLiveData_Vrb.UpdataCommSetStatus(false);
+                // SaveLiveData runs only while a link is open, so a closed link ends the CSV file
+                // here; the next open link starts a new file with its header.
+                StartSaveFile = false;
+                ExcelColumnIndex = 0;
             }
             //密码禁用编辑
             if (vmStaticData.vmIsPwdOk == true)
@@ -570,6 +575,8 @@ namespace SyneTia.Forms
                     this.ShowData_SwVersion();
                     break;
                 case 0x1700:
+                case 0x1702:
+                case 0x1703:
                 case 0x2005:
                     frmTestMode_Vrb.ShowDataBt();
                     break;
@@ -654,9 +661,6 @@ namespace SyneTia.Forms
                     break;
                 case 0x1619:
                     frmReadData_Vrb.ShowData_DriftCur();
-                    break;
-                case 0x161A:
-                    this.frmWriteData_Vrb.btnSetParam6_Result(m.WParam.ToInt32());
                     break;
                 case 0x161C:
                 case 0x2113:
