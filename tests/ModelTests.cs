@@ -77,6 +77,33 @@ namespace SyneTia.Tests
             }
         }
 
+        [Fact]
+        public void LoadLanguage_SwitchesListEntries_AndKeepsTheSelection()
+        {
+            CultureInfo saved = Thread.CurrentThread.CurrentUICulture;
+            try
+            {
+                Thread.CurrentThread.CurrentUICulture = new CultureInfo("zh-CN");
+                using (var form = new FrmCommSet())
+                {
+                    ComboBox parity = form.Controls.Find("cbParity", true).OfType<ComboBox>().Single();
+                    parity.SelectedIndex = 2;
+                    string zhEven = parity.Text;
+
+                    Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
+                    MultiLanguage.LoadLanguage(form, typeof(FrmCommSet));
+
+                    Assert.Equal(2, parity.SelectedIndex);
+                    Assert.Equal("Even", parity.Text);
+                    Assert.NotEqual(zhEven, parity.Text);
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentUICulture = saved;
+            }
+        }
+
         private static Image Resource(string name)
         {
             Type resources = typeof(BtnUtility).Assembly.GetType("SyneTia.Properties.Resources");

@@ -55,6 +55,16 @@ namespace SyneTia.Model
                 {
                     ApplyItems(toolStrip.Items, resources);
                 }
+                // List entries come from "<name>.Items", "<name>.Items1", ... and keep their selection.
+                if (control is ComboBox comboBox && resources.GetString(control.Name + ".Items") != null)
+                {
+                    int index = comboBox.SelectedIndex;
+                    for (int i = 0; i < comboBox.Items.Count; i++)
+                    {
+                        comboBox.Items[i] = resources.GetString(control.Name + ".Items" + (i == 0 ? "" : i.ToString())) ?? comboBox.Items[i];
+                    }
+                    comboBox.SelectedIndex = index;
+                }
                 ApplyControls(control.Controls, resources);
             }
         }
