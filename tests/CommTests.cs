@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using SyneTia.Comm;
 using SyneTia.ViewModel;
 using Xunit;
+using static SyneTia.Tests.TestSupport;
 
 namespace SyneTia.Tests
 {
@@ -49,18 +50,13 @@ namespace SyneTia.Tests
             return comm;
         }
 
-        static byte[] WithCrc(params byte[] frame)
-        {
-            return frame.Concat(vmUtility.CalcCrc16(frame, frame.Length)).ToArray();
-        }
-
         /// <summary>A 0x03 reply of block 0x000-0x07E: cell 1 = 3300 mV, life counter 7.</summary>
         static byte[] LiveDataReply()
         {
             byte[] data = new byte[0xFE];
             data[0] = 0x0C; data[1] = 0xE4;
             data[59 * 2 + 1] = 7;
-            return WithCrc(new byte[] { 0x51, 0x03, 0xFE }.Concat(data).ToArray());
+            return Crc(new byte[] { 0x51, 0x03, 0xFE }.Concat(data).ToArray());
         }
 
         [Fact]
@@ -132,8 +128,8 @@ namespace SyneTia.Tests
             {
                 SerialComm comm = NewSerialComm(f);
 
-                comm.ProcessRcvMsg(0, WithCrc(0x51, 0x06, 0x01, 0x19, 0x00, 0x01));
-                comm.ProcessRcvMsg(0, WithCrc(0x51, 0x10, 0x0F, 0x01, 0xAA, 0x03));
+                comm.ProcessRcvMsg(0, Crc(0x51, 0x06, 0x01, 0x19, 0x00, 0x01));
+                comm.ProcessRcvMsg(0, Crc(0x51, 0x10, 0x0F, 0x01, 0xAA, 0x03));
 
                 List<Message> got = f.Pump(2);
                 Assert.Equal(new[] { 0x2119, 0x2F01 }, got.Select(m => m.Msg));
@@ -155,7 +151,7 @@ namespace SyneTia.Tests
             {
                 SerialComm comm = NewSerialComm(f);
 
-                comm.ProcessRcvMsg(0, WithCrc(head.Concat(record).ToArray()));
+                comm.ProcessRcvMsg(0, Crc(head.Concat(record).ToArray()));
 
                 Message m = f.Pump(1).Single();
                 Assert.Equal(0x3000, m.Msg);

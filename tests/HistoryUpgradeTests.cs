@@ -12,6 +12,7 @@ using SyneTia.Comm;
 using SyneTia.Forms;
 using SyneTia.ViewModel;
 using Xunit;
+using static SyneTia.Tests.TestSupport;
 
 namespace SyneTia.Tests
 {
@@ -22,7 +23,6 @@ namespace SyneTia.Tests
     /// </summary>
     public class HistoryUpgradeTests : IDisposable
     {
-        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
         readonly FrmMain main;
         readonly SerialComm comm;
         readonly FrmHisAlarm his;
@@ -61,27 +61,7 @@ namespace SyneTia.Tests
             }
         }
 
-        static T Get<T>(object o, string name) { return (T)o.GetType().GetField(name, Any).GetValue(o); }
-
         static void Call(object o, string name) { o.GetType().GetMethod(name, Any).Invoke(o, new object[] { null, EventArgs.Empty }); }
-
-        static bool Pump(Func<bool> done, int ms = 3000)
-        {
-            Stopwatch sw = Stopwatch.StartNew();
-            bool ok;
-            while (!(ok = done()) && sw.ElapsedMilliseconds < ms)
-            {
-                Application.DoEvents();
-                Thread.Sleep(2);
-            }
-            Application.DoEvents();
-            return ok;
-        }
-
-        static byte[] Crc(params byte[] f) { return f.Concat(vmUtility.CalcCrc16(f, f.Length)).ToArray(); }
-
-        /// <summary>The next serial frame the program sends (a queued request, else a periodic read).</summary>
-        static byte[] NextFrame() { return new ModbusRtu().GetBytesToModbusRtuSendBuffer().ToArray(); }
 
         /// <summary>Record k: 2025/3/7 9:5:k, alarm 101 raised, 53.2 V, -1.5 A, cell 1 = 3312 mV; check byte = sum of 0..126.</summary>
         static byte[] Record(int k)

@@ -11,13 +11,13 @@ using SyneTia.Forms;
 using SyneTia.UserControls;
 using SyneTia.ViewModel;
 using Xunit;
+using static SyneTia.Tests.TestSupport;
 
 namespace SyneTia.Tests
 {
     /// <summary>The main window's and the live page's jobs, through FrmMain as the program joins them.</summary>
     public class MainLiveTests : IDisposable
     {
-        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
         readonly FrmMain main = new FrmMain();
         readonly FrmLiveData live;
 
@@ -40,24 +40,9 @@ namespace SyneTia.Tests
             main.Dispose();
         }
 
-        static T Get<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, Any).GetValue(o);
-        }
-
         static object Call(object o, string name, params object[] args)
         {
             return o.GetType().GetMethod(name, Any).Invoke(o, args);
-        }
-
-        static void Pump(Func<bool> done)
-        {
-            Stopwatch sw = Stopwatch.StartNew();
-            while (!done() && sw.ElapsedMilliseconds < 3000)
-            {
-                Application.DoEvents();
-                Thread.Sleep(1);
-            }
         }
 
         string Text(string label)

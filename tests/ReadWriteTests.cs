@@ -11,13 +11,13 @@ using SyneTia.Comm;
 using SyneTia.Forms;
 using SyneTia.ViewModel;
 using Xunit;
+using static SyneTia.Tests.TestSupport;
 
 namespace SyneTia.Tests
 {
     /// <summary>The read page's and the write page's jobs, through FrmMain as the program joins them.</summary>
     public class ReadWriteTests : IDisposable
     {
-        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
         readonly FrmMain main = new FrmMain();
         readonly FrmReadData read;
         readonly FrmWriteData write;
@@ -46,24 +46,9 @@ namespace SyneTia.Tests
             main.Dispose();
         }
 
-        static T Get<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, Any).GetValue(o);
-        }
-
         static void Click(object form, string handler)
         {
             form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { null, EventArgs.Empty });
-        }
-
-        static void Pump(Func<bool> done)
-        {
-            Stopwatch sw = Stopwatch.StartNew();
-            while (!done() && sw.ElapsedMilliseconds < 3000)
-            {
-                Application.DoEvents();
-                Thread.Sleep(1);
-            }
         }
 
         /// <summary>Handles the messages posted so far.</summary>

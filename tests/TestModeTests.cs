@@ -11,6 +11,7 @@ using SyneTia.Comm;
 using SyneTia.Forms;
 using SyneTia.ViewModel;
 using Xunit;
+using static SyneTia.Tests.TestSupport;
 
 namespace SyneTia.Tests
 {
@@ -21,7 +22,6 @@ namespace SyneTia.Tests
     /// </summary>
     public class TestModeTests : IDisposable
     {
-        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
         readonly FrmMain main;
         readonly SerialComm comm;
         readonly FrmTestMode page;
@@ -52,32 +52,11 @@ namespace SyneTia.Tests
             main.Dispose();
         }
 
-        static T Get<T>(object o, string name) { return (T)o.GetType().GetField(name, Any).GetValue(o); }
-
         T C<T>(string name) { return Get<T>(page, name); }
 
         void Click(string handler) { page.GetType().GetMethod(handler, Any).Invoke(page, new object[] { null, EventArgs.Empty }); }
 
         void Text(string box, string text) { C<TextBox>(box).Text = text; }
-
-        /// <summary>Runs the message loop until done (or ms passed); short waits check that nothing changes.</summary>
-        static bool Pump(Func<bool> done, int ms = 3000)
-        {
-            Stopwatch sw = Stopwatch.StartNew();
-            bool ok;
-            while (!(ok = done()) && sw.ElapsedMilliseconds < ms)
-            {
-                Application.DoEvents();
-                Thread.Sleep(2);
-            }
-            Application.DoEvents();
-            return ok;
-        }
-
-        static byte[] Crc(params byte[] f) { return f.Concat(vmUtility.CalcCrc16(f, f.Length)).ToArray(); }
-
-        /// <summary>The next serial frame the program sends (a queued request first).</summary>
-        static byte[] NextFrame() { return new ModbusRtu().GetBytesToModbusRtuSendBuffer().ToArray(); }
 
         static byte[] Write(int reg, int value) { return Crc(0x81, 0x06, (byte)(reg >> 8), (byte)reg, (byte)(value >> 8), (byte)value); }
 
