@@ -19,7 +19,6 @@ namespace Peak.Can.Basic
     {
         PCAN_ERROR_OK = 0x00000,
         PCAN_ERROR_QRCVEMPTY = 0x00020,
-        PCAN_ERROR_ILLHW = 0x01400,
         PCAN_ERROR_INITIALIZE = 0x4000000,
         PCAN_ERROR_ILLOPERATION = 0x8000000,
     }
@@ -40,7 +39,6 @@ namespace Peak.Can.Basic
 
     public enum TPCANMessageType : byte
     {
-        PCAN_MESSAGE_STANDARD = 0x00,
         PCAN_MESSAGE_EXTENDED = 0x02,
     }
 
@@ -55,8 +53,6 @@ namespace Peak.Can.Basic
     public struct TPCANTimestamp
     {
         public uint millis;
-        public ushort millis_overflow;
-        public ushort micros;
     }
 
     public static class PCANBasic

@@ -205,19 +205,17 @@ namespace SyneTia.Tests
         }
 
         [Fact]
-        public void UpgradeDrop_LogsTheFileItsVersionAndSum()
+        public void UpgradeDrop_LogsTheFileAndItsVersion()
         {
             byte[] image = new byte[17000];
-            image[1] = 0x21;
             Encoding.ASCII.GetBytes("1026SIM-BMS-FW..").CopyTo(image, 0x4000);
 
             Drop(image);
 
             string[] log = Log.Items.Cast<string>().ToArray();
-            Assert.Equal(4, log.Length);
+            Assert.Equal(3, log.Length);
             Assert.Equal(bin, log[1]);
             Assert.EndsWith("]  1026SIM-BMS-FW..", log[2]);
-            Assert.EndsWith("]  SUM = 0x" + (0x21 + image.Skip(0x4000).Sum(b => b)).ToString("X"), log[3]);
         }
 
         [Fact]

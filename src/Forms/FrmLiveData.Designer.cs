@@ -975,7 +975,6 @@ namespace SyneTia.Forms
             resources.ApplyResources(this.listBoxAlarm, "listBoxAlarm");
             this.listBoxAlarm.ForeColor = System.Drawing.Color.Gray;
             this.listBoxAlarm.FormattingEnabled = true;
-            this.listBoxAlarm.IntegralHeight = false;
             this.listBoxAlarm.Name = "listBoxAlarm";
             this.listBoxAlarm.SelectionMode = System.Windows.Forms.SelectionMode.None;
             // 

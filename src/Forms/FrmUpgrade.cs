@@ -196,7 +196,6 @@ namespace SyneTia.Forms
             {
                 binXorSum += binBytes[i];
             }
-            listBoxUpgrade.Items.Add("[" + DateTime.Now.ToString() + ": IAP" + "]" + "  SUM = 0x" + binXorSum.ToString("X"));
             btnProgress.Text = "0";
         }
         /// <summary>

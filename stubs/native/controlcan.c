@@ -46,10 +46,6 @@ uint32_t VCI_InitCAN(uint32_t type, uint32_t ind, uint32_t can, void *config) { 
 uint32_t VCI_StartCAN(uint32_t type, uint32_t ind, uint32_t can) { return S(ind) >= 0; }
 uint32_t VCI_ResetCAN(uint32_t type, uint32_t ind, uint32_t can) { return S(ind) >= 0; }
 uint32_t VCI_SetReference(uint32_t type, uint32_t ind, uint32_t can, uint32_t ref, void *data) { return S(ind) >= 0; }
-uint32_t VCI_GetReference(uint32_t type, uint32_t ind, uint32_t can, uint32_t ref, void *data) { return S(ind) >= 0; }
-uint32_t VCI_ReadBoardInfo(uint32_t type, uint32_t ind, void *info) { return S(ind) >= 0; }
-uint32_t VCI_ReadErrInfo(uint32_t type, uint32_t ind, uint32_t can, void *err) { return S(ind) >= 0; }
-uint32_t VCI_ReadCANStatus(uint32_t type, uint32_t ind, uint32_t can, void *status) { return S(ind) >= 0; }
 
 uint32_t VCI_Transmit(uint32_t type, uint32_t ind, uint32_t can, VCI_CAN_OBJ *obj, uint32_t len)
 {
@@ -69,8 +65,6 @@ static int ready(uint32_t ind, int ms)
     return S(ind) >= 0 && poll(&p, 1, ms) > 0 && (p.revents & POLLIN);
 }
 
-uint32_t VCI_GetReceiveNum(uint32_t type, uint32_t ind, uint32_t can) { return ready(ind, 10); }
-
 uint32_t VCI_Receive(uint32_t type, uint32_t ind, uint32_t can, VCI_CAN_OBJ *obj, uint32_t len, int32_t wait)
 {
     uint32_t n = 0;
@@ -85,11 +79,4 @@ uint32_t VCI_Receive(uint32_t type, uint32_t ind, uint32_t can, VCI_CAN_OBJ *obj
         n++;
     }
     return n;
-}
-
-uint32_t VCI_ClearBuffer(uint32_t type, uint32_t ind, uint32_t can)
-{
-    uint8_t d[13];
-    while (ready(ind, 0)) recv(S(ind), d, sizeof d, 0);
-    return S(ind) >= 0;
 }
