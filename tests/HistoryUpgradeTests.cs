@@ -113,7 +113,10 @@ namespace SyneTia.Tests
             string[] csv = File.ReadAllLines(Get<string>(his, "ExcelPath"), Encoding.UTF8);
             Assert.Equal(3, csv.Length);
             Assert.All(csv, line => Assert.Equal(49, line.Split(',').Length)); // 48 names, each row as wide
-            Assert.StartsWith("2,2025/3/7 9:5:2\t,", csv[2]);
+            // No., time, alarm, state, 53.2 V, -1.5 A, SOC, SOH, MOS states, max/min cell and temperature fields,
+            // 24 cells, 4 sensors, MOS and ambient temperature.
+            Assert.Equal("2,2025/3/7 9:5:2\t," + vmStaticData.FaultByte[1, 1] + ",产生,53.2,-1.5,0,0,OFF,OFF,0,0,0,0,-40,0,-40,0,3.312,"
+                + string.Concat(Enumerable.Repeat("0,", 23)) + "25,-40,-40,-40,-40,null,", csv[2]);
         }
 
         [Fact]
@@ -265,6 +268,7 @@ namespace SyneTia.Tests
             byte[] image = Enumerable.Range(0, 300).Select(i => (byte)(i * 5)).ToArray();
             Drop(image);
             var frames = new List<uint>();
+            var addresses = new List<int>();
             var data = new List<byte>();
 
             Call(up, "btnUpgrade_Click");
@@ -273,6 +277,7 @@ namespace SyneTia.Tests
                 while (new CanComm().GetBytesToEventSendBuf(out uint id, out _, out byte[] d))
                 {
                     frames.Add(id >> 16);
+                    if (id >> 16 == 2) addresses.Add(d[0] << 24 | d[1] << 16 | d[2] << 8 | d[3]);
                     if (id >> 16 == 3) data.AddRange(d);
                     if (id >> 16 == 4) Assert.Equal(vmUtility.CalcCrc16(data.Skip(data.Count - 256).ToArray(), 256), d.Take(2));
                     if (id >> 16 == 1 || id >> 16 == 6) comm.ProcessRecMsg((id & 0xFFFF0000) | 0x8001, 8, new byte[] { 0xAA, 0, 0, 0, 0, 0, 0, 0 });
@@ -282,6 +287,7 @@ namespace SyneTia.Tests
 
             var block = new uint[] { 2 }.Concat(Enumerable.Repeat(3u, 32)).Concat(new uint[] { 4 });
             Assert.Equal(new uint[] { 1 }.Concat(block).Concat(block).Concat(new uint[] { 6 }), frames);
+            Assert.Equal(new[] { 0, 256 }, addresses);
             Assert.Equal(image.Concat(new byte[212]), data);
             Assert.EndsWith("升级成功...", Log.Items.Cast<string>().Last());
             Assert.Equal("100%", Get<Button>(up, "btnProgress").Text);

@@ -57,27 +57,14 @@ namespace SyneTia.Tests
             return comm;
         }
 
-        /// <summary>A Modbus 0x03 reply from board 1 carrying the given registers (others 0).</summary>
-        static byte[] Reply(int registers, params int[] regValue)
-        {
-            byte[] f = new byte[3 + 2 * registers];
-            f[0] = 0x51; f[1] = 3; f[2] = (byte)(2 * registers);
-            for (int i = 0; i < regValue.Length; i += 2)
-            {
-                f[3 + 2 * regValue[i]] = (byte)(regValue[i + 1] >> 8);
-                f[4 + 2 * regValue[i]] = (byte)regValue[i + 1];
-            }
-            return f.Concat(vmUtility.CalcCrc16(f, f.Length)).ToArray();
-        }
-
         [Fact]
         public void LivePage_ShowsTheSerialReadings()
         {
             SerialComm comm = LinkToMain();
 
-            // Cells 3.300/3.310 V, cell 2 balancing, sum 52.8 V, +5.2 A, SOC 85.6 %, 2 cells, 12 cycles,
-            // average 3.305 V, alarm byte 0 = level 1 of the first alarm.
-            comm.ProcessRcvMsg(0, Reply(127, 0, 3300, 1, 3310, 56, 528, 57, 30052, 58, 856, 60, 2, 76, 12,
+            // Cells 3.300/3.310 V, cell 2 balancing, sum 52.8 V, +5.2 A, SOC 85.6 %, 2 cells, 123.4 Ah left,
+            // 12 cycles, average 3.305 V, alarm byte 0 = level 1 of the first alarm.
+            comm.ProcessRcvMsg(0, Reply(127, 0, 3300, 1, 3310, 56, 528, 57, 30052, 58, 856, 60, 2, 75, 1234, 76, 12,
                 79, 0x0200, 87, 3305, 109, 0x0001));
             comm.ProcessRcvMsg(0, Reply(32)); // block 0x1E0: redraws the rest of the page
             Pump(() => Text("lblCycleCount") != "");
@@ -88,6 +75,7 @@ namespace SyneTia.Tests
             Assert.Equal(5.2m, Get<UCMetor>(live, "ucMetorCurr").Value);
             Assert.Equal(85.6m, Get<UCMetor>(live, "ucMetorSoc").Value);
             Assert.Equal("2", Text("lblNbrOfV"));
+            Assert.Equal("123.4Ah", Text("lblRemainCap"));
             Assert.Equal("12", Text("lblCycleCount"));
             Assert.Equal("3.305V", Text("lblSop"));
             Assert.Equal(new[] { vmStaticData.FaultByte[0, 1] }, Get<ListBox>(live, "listBoxAlarm").Items.Cast<string>());
@@ -101,12 +89,18 @@ namespace SyneTia.Tests
 
             comm.PostCommSt(true);
             comm.ProcessRecMsg(0x04088001, 8, new byte[] { 3, 1, 0, 0, 0, 0, 0, 0 }); // 3 cells, 1 sensor
+            // Sensors 1-7, then 8-14: the table holds 8, the rest are dropped.
+            comm.ProcessRecMsg(0x04018001, 8, new byte[] { 1, 65, 66, 67, 68, 69, 70, 71 });
+            comm.ProcessRecMsg(0x04018001, 8, new byte[] { 2, 72, 73, 74, 75, 76, 77, 78 });
+            comm.ProcessRecMsg(0x04048001, 8, new byte[] { 0x0C, 0xF8, 3, 0x0C, 0xE4, 1, 0, 0 }); // max 3.32 V (cell 3), min 3.3 V
             comm.ProcessRecMsg(0x04008001, 8, new byte[] { 1, 0x0C, 0xE4, 0x0C, 0xEE, 0x0C, 0xF8, 0 });
             comm.ProcessRecMsg(0x04028001, 8, new byte[] { 0x02, 0x14, 0x75, 0xC6, 0x03, 0x6B, 9, 0 });
-            Pump(() => Text("lblNbrOfV") != "" && Text("lblCellV3") != "");
+            Pump(() => Text("lblNbrOfV") != "" && Text("lblCellV3") != "" && Text("lblCellT1") != "");
 
             Assert.Equal("CAN", Text("lblCommStatus2"));
             Assert.Equal("3.32", Text("lblCellV3"));
+            Assert.Equal("3.32V", Text("lblMaxV"));
+            Assert.Equal("25℃", Text("lblCellT1"));
             Assert.Equal(53.2m, Get<UCMetor>(live, "ucMetorSumV").Value);
             Assert.Equal(87.5m, Get<UCMetor>(live, "ucMetorSoc").Value);
         }
@@ -191,7 +185,8 @@ namespace SyneTia.Tests
             Get<ToolStripMenuItem>(main, "MenuItemAddr05").PerformClick();
 
             Assert.Equal("> BMS 05", Get<ToolStripMenuItem>(main, "menuAddress").Text);
-            Assert.Equal(0x85, new ModbusRtu().GetBytesToModbusRtuSendBuffer()[0]);
+            // The refresh asks the read page's first block (0x78 registers from 0x100) again; CRC low byte first.
+            Assert.Equal(new byte[] { 0x85, 0x03, 0x01, 0x00, 0x00, 0x78, 0x5A, 0x50 }, NextFrame());
             // Frames from board 1 are no longer read; board 5's are.
             Assert.Equal(0, new CanProtocols().CanParse(0x04028001, 8, new byte[8])[0]);
             Assert.Equal(0x2004, new CanProtocols().CanParse(0x04028005, 8, new byte[8])[0]);

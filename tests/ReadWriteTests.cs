@@ -72,17 +72,6 @@ namespace SyneTia.Tests
 
         string Box(string name) { return Get<TextBox>(write, name).Text; }
 
-        /// <summary>A picture of the program's resources (the class is internal).</summary>
-        static Image Res(string name)
-        {
-            return (Image)typeof(FrmMain).Assembly.GetType("SyneTia.Properties.Resources").GetProperty(name, Any).GetValue(null);
-        }
-
-        static bool Same(Image a, Image b)
-        {
-            return a != null && ((Bitmap)a).GetPixel(0, 0) == ((Bitmap)b).GetPixel(0, 0);
-        }
-
         /// <summary>The result icon: 1 success, 0 failure, 2 pending (no picture).</summary>
         int Icon(string button)
         {
@@ -115,19 +104,6 @@ namespace SyneTia.Tests
             byte[] f = request.Take(6).ToArray();
             f[0] = 0x51;
             comm.ProcessRcvMsg(0, f.Concat(vmUtility.CalcCrc16(f, 6)).ToArray());
-        }
-
-        /// <summary>A Modbus 0x03 reply from board 1 carrying the given register values (index, value pairs).</summary>
-        static byte[] Reply(int registers, params int[] regValue)
-        {
-            byte[] f = new byte[3 + 2 * registers];
-            f[0] = 0x51; f[1] = 3; f[2] = (byte)(2 * registers);
-            for (int i = 0; i < regValue.Length; i += 2)
-            {
-                f[3 + 2 * regValue[i]] = (byte)(regValue[i + 1] >> 8);
-                f[4 + 2 * regValue[i]] = (byte)regValue[i + 1];
-            }
-            return f.Concat(vmUtility.CalcCrc16(f, f.Length)).ToArray();
         }
 
         /// <summary>CAN frames the program sends next: (id, data).</summary>
@@ -268,6 +244,20 @@ namespace SyneTia.Tests
             Echo(sent[2]);
             Pump(() => Icon("btnSetParam1Result") != 2);
             Assert.Equal(1, Icon("btnSetParam1Result"));
+        }
+
+        [Fact]
+        public void WriteGroup_Serial_AnEchoOfAnotherValueFails()
+        {
+            Box("textBoxDriftCur", "0.5");
+            Click(write, "btnSetParam5_Click");
+            byte[] request = SentModbus().Single(f => (f[2] << 8 | f[3]) == 0x11F);
+
+            request[5] = 6; // the board echoes 0.6 A
+            Echo(request);
+
+            Pump(() => Icon("btnSetParam5Result") != 2);
+            Assert.Equal(0, Icon("btnSetParam5Result"));
         }
 
         [Fact]

@@ -79,17 +79,6 @@ namespace SyneTia.Tests
         /// <summary>A frame from the board (address 1) to the program.</summary>
         void Board(int cmd, params byte[] d) { comm.ProcessRecMsg((uint)((cmd << 16) | 0x8001), 8, d.Concat(new byte[8 - d.Length]).ToArray()); }
 
-        static bool Same(Image a, Image b)
-        {
-            return a != null && ((Bitmap)a).GetPixel(a.Width / 2, a.Height / 2) == ((Bitmap)b).GetPixel(b.Width / 2, b.Height / 2);
-        }
-
-        /// <summary>A picture of the program's (internal) resources.</summary>
-        static Image Res(string name)
-        {
-            return (Image)typeof(FrmMain).Assembly.GetType("SyneTia.Properties.Resources").GetProperty(name, BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(null);
-        }
-
         string Icon(string button)
         {
             Image img = C<Button>(button).BackgroundImage;

@@ -1,15 +1,17 @@
 using System;
 using System.Diagnostics;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using SyneTia.Comm;
+using SyneTia.Forms;
 using SyneTia.ViewModel;
 
 namespace SyneTia.Tests
 {
-    /// <summary>What the job tests share: private fields, the message loop and Modbus frames.</summary>
+    /// <summary>What the job tests share: private fields, the message loop, Modbus frames and the program's pictures.</summary>
     static class TestSupport
     {
         public const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
@@ -31,6 +33,30 @@ namespace SyneTia.Tests
         }
 
         public static byte[] Crc(params byte[] f) { return f.Concat(vmUtility.CalcCrc16(f, f.Length)).ToArray(); }
+
+        /// <summary>A Modbus 0x03 reply from board 1 carrying the given registers (index, value pairs; others 0).</summary>
+        public static byte[] Reply(int registers, params int[] regValue)
+        {
+            byte[] f = new byte[3 + 2 * registers];
+            f[0] = 0x51; f[1] = 3; f[2] = (byte)(2 * registers);
+            for (int i = 0; i < regValue.Length; i += 2)
+            {
+                f[3 + 2 * regValue[i]] = (byte)(regValue[i + 1] >> 8);
+                f[4 + 2 * regValue[i]] = (byte)regValue[i + 1];
+            }
+            return Crc(f);
+        }
+
+        /// <summary>A picture of the program's resources (the class is internal).</summary>
+        public static Image Res(string name)
+        {
+            return (Image)typeof(FrmMain).Assembly.GetType("SyneTia.Properties.Resources").GetProperty(name, Any).GetValue(null);
+        }
+
+        public static bool Same(Image a, Image b)
+        {
+            return a != null && ((Bitmap)a).GetPixel(a.Width / 2, a.Height / 2) == ((Bitmap)b).GetPixel(b.Width / 2, b.Height / 2);
+        }
 
         /// <summary>The next serial frame the program sends (a queued request first, else a periodic read).</summary>
         public static byte[] NextFrame() { return new ModbusRtu().GetBytesToModbusRtuSendBuffer().ToArray(); }
