@@ -236,7 +236,7 @@ namespace SyneTia.Comm
         public static int queueReadPointer = 0;
         public static int queueWritePointer = 0;
 
-        private List<byte> CRC16(List<byte> value, ushort poly = 0xA001, ushort crcInit = 0xFFFF)
+        internal List<byte> CRC16(List<byte> value, ushort poly = 0xA001, ushort crcInit = 0xFFFF)
         {
             // An empty or null input throws, so a frame always carries at least one byte before
             // its CRC.

@@ -1,7 +1,10 @@
 namespace SyneTia.ViewModel
 {
+    using System.Collections.Generic;
     using System.IO;
+    using System.Linq;
     using System.Text;
+    using SyneTia.Comm;
     using System.Windows.Forms;
 
     /// <summary>
@@ -18,22 +21,13 @@ namespace SyneTia.ViewModel
         public static string strPackFile = "";
 
         /// <summary>
-        /// Modbus CRC-16 (polynomial 0xA001 reflected, start 0xFFFF) over data[0..len-1], returned
-        /// low byte first as it goes on the wire. Over a whole frame, its CRC included, the result
-        /// is {0, 0}.
+        /// The Modbus CRC-16 of data[0..len-1] (ModbusRtu's, which frames the requests), low byte
+        /// first as it goes on the wire. Over a whole frame, its CRC included, the result is {0, 0}.
         /// </summary>
         public static byte[] CalcCrc16(byte[] data, int len)
         {
-            ushort crc = 0xFFFF;
-            for (int i = 0; i < len; i++)
-            {
-                crc ^= data[i];
-                for (int j = 0; j < 8; j++)
-                {
-                    crc = (crc & 1) != 0 ? (ushort)((crc >> 1) ^ 0xA001) : (ushort)(crc >> 1);
-                }
-            }
-            return new byte[] { (byte)crc, (byte)(crc >> 8) };
+            List<byte> framed = new ModbusRtu().CRC16(data.Take(len).ToList());
+            return new byte[] { framed[len], framed[len + 1] };
         }
 
         /// <summary>
