@@ -61,8 +61,6 @@ namespace SyneTia.Tests
             }
         }
 
-        static void Call(object o, string name) { o.GetType().GetMethod(name, Any).Invoke(o, new object[] { null, EventArgs.Empty }); }
-
         /// <summary>Record k: 2025/3/7 9:5:k, alarm 101 raised, 53.2 V, -1.5 A, cell 1 = 3312 mV; check byte = sum of 0..126.</summary>
         static byte[] Record(int k)
         {
@@ -96,7 +94,7 @@ namespace SyneTia.Tests
             vmStaticData.vmCommType = vmStaticData.eCommType.E_COMM_SERIAL;
             ListView list = Get<ListView>(his, "listViewHis");
 
-            Call(his, "btnRead_Click");
+            Click(his, "btnRead_Click");
             Assert.Equal(Crc(0x81, 0x03, 0x30, 0x01, 0x00, 0x01), NextFrame());
             comm.ProcessRcvMsg(0, RecordReply(1, 2, Record(1)));
             Assert.True(Pump(() => list.Items.Count == 1));
@@ -125,7 +123,7 @@ namespace SyneTia.Tests
             vmStaticData.vmCommType = vmStaticData.eCommType.E_COMM_CAN;
             byte[] record = Record(1).Concat(new byte[5]).ToArray();
 
-            Call(his, "btnRead_Click");
+            Click(his, "btnRead_Click");
             Assert.True(new CanComm().GetBytesToEventSendBuf(out uint id, out _, out byte[] ask));
             Assert.Equal(new object[] { 0x16390180u, (byte)1, (byte)0, (byte)1 }, new object[] { id, ask[0], ask[1], ask[2] });
             for (int k = 0; k < 19; k++)
@@ -145,7 +143,7 @@ namespace SyneTia.Tests
         public void HistoryRead_BadCheckByte_RereadsTheRecord_AndTimeoutsEndInFailure()
         {
             vmStaticData.vmCommType = vmStaticData.eCommType.E_COMM_SERIAL;
-            Call(his, "btnRead_Click");
+            Click(his, "btnRead_Click");
             NextFrame();
             byte[] bad = Record(1);
             bad[127]++;
@@ -168,10 +166,10 @@ namespace SyneTia.Tests
         public void HistoryStop_EndsTheRead_AndDropsTheRecordStillOnItsWay()
         {
             vmStaticData.vmCommType = vmStaticData.eCommType.E_COMM_SERIAL;
-            Call(his, "btnRead_Click");
+            Click(his, "btnRead_Click");
             NextFrame();
 
-            Call(his, "btnStop_Click");
+            Click(his, "btnStop_Click");
             comm.ProcessRcvMsg(0, RecordReply(1, 3, Record(1)));
             Pump(() => false, 200);
 
@@ -186,7 +184,7 @@ namespace SyneTia.Tests
         {
             vmStaticData.vmCommType = vmStaticData.eCommType.E_COMM_SERIAL;
 
-            Call(his, "btnErase_Click");
+            Click(his, "btnErase_Click");
             byte[] frame = NextFrame();
             Assert.Equal(Crc(0x81, 0x06, 0x30, 0x00, 0x00, 0x01), frame);
             comm.ProcessRcvMsg(0, Crc(0x51, 0x06, 0x30, 0x00, 0x00, 0x01));
@@ -199,7 +197,7 @@ namespace SyneTia.Tests
         {
             vmStaticData.vmCommType = vmStaticData.eCommType.E_COMM_CAN;
 
-            Call(his, "btnErase_Click");
+            Click(his, "btnErase_Click");
             Assert.True(new CanComm().GetBytesToEventSendBuf(out uint id, out _, out _));
             Assert.Equal(0x16380180u, id);
             comm.ProcessRecMsg(0x16388001, 8, new byte[8]);
@@ -229,7 +227,7 @@ namespace SyneTia.Tests
             Drop(image);
             var blocks = new List<int>();
 
-            Call(up, "btnUpgrade_Click");
+            Click(up, "btnUpgrade_Click");
             Pump(() =>
             {
                 byte[] f = NextFrame();
@@ -271,7 +269,7 @@ namespace SyneTia.Tests
             var addresses = new List<int>();
             var data = new List<byte>();
 
-            Call(up, "btnUpgrade_Click");
+            Click(up, "btnUpgrade_Click");
             Pump(() =>
             {
                 while (new CanComm().GetBytesToEventSendBuf(out uint id, out _, out byte[] d))
@@ -299,7 +297,7 @@ namespace SyneTia.Tests
             vmStaticData.vmCommType = vmStaticData.eCommType.E_COMM_CAN;
             Drop(new byte[300]);
 
-            Call(up, "btnUpgrade_Click");
+            Click(up, "btnUpgrade_Click");
             Assert.True(Pump(() => new CanComm().GetBytesToEventSendBuf(out _, out _, out _)));
             comm.ProcessRecMsg(0x00018001, 8, new byte[] { 0x55, 7, 0, 0, 0, 0, 0, 0 });
 
@@ -316,7 +314,7 @@ namespace SyneTia.Tests
             Drop(new byte[300]);
             int requests = 0;
 
-            Call(up, "btnUpgrade_Click");
+            Click(up, "btnUpgrade_Click");
             Pump(() =>
             {
                 byte[] f = NextFrame();

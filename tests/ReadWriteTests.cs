@@ -46,11 +46,6 @@ namespace SyneTia.Tests
             main.Dispose();
         }
 
-        static void Click(object form, string handler)
-        {
-            form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { null, EventArgs.Empty });
-        }
-
         /// <summary>Handles the messages posted so far.</summary>
         static void Flush()
         {

@@ -54,7 +54,7 @@ namespace SyneTia.Tests
 
         T C<T>(string name) { return Get<T>(page, name); }
 
-        void Click(string handler) { page.GetType().GetMethod(handler, Any).Invoke(page, new object[] { null, EventArgs.Empty }); }
+        void Click(string handler) { TestSupport.Click(page, handler); }
 
         void Text(string box, string text) { C<TextBox>(box).Text = text; }
 
@@ -406,7 +406,7 @@ namespace SyneTia.Tests
             vmStaticData.vmCommType = vmStaticData.eCommType.E_COMM_CAN;
             C<Label>("lblFanStartTemp").Text = "35";
 
-            main.GetType().GetMethod("btnTestMode_Click", Any).Invoke(main, new object[] { null, EventArgs.Empty });
+            TestSupport.Click(main, "btnTestMode_Click");
 
             int[] gets = { 0x1601, 0x164F, 0x1625, 0x1623, 0x162B, 0x162D, 0x1657, 0x160F, 0x1611, 0x1621, 0x1644, 0x170D, 0x170F, 0x1713, 0x1700, 0x1702, 0x1703 };
             Assert.Equal(gets.Select(g => Req(g)), CanSent());

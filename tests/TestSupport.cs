@@ -18,6 +18,9 @@ namespace SyneTia.Tests
 
         public static T Get<T>(object o, string name) { return (T)o.GetType().GetField(name, Any).GetValue(o); }
 
+        /// <summary>Runs a form's event handler as the control would, with no sender.</summary>
+        public static void Click(object form, string handler) { form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { null, EventArgs.Empty }); }
+
         /// <summary>Runs the message loop until done (or ms passed); short waits check that nothing changes.</summary>
         public static bool Pump(Func<bool> done, int ms = 3000)
         {
