@@ -99,6 +99,19 @@ namespace SyneTia.Tests
         }
 
         [Fact]
+        public void OpenCan_UsbCanWithoutItsDriverLibrary_LeavesTheLinkClosedAndShowsTheTip()
+        {
+            FrmCommSet window = CommWindow();
+            Get<TabControl>(window, "tabControlCommSet").SelectedIndex = 1;
+            Get<ComboBox>(window, "cbDevType").SelectedIndex = 0; // USBCAN-I, through Controlcan.dll, which is not beside the tests
+
+            Get<Button>(window, "btn_openCan").PerformClick();
+
+            Assert.Equal(vmStaticData.eCommType.E_COMM_NONE, vmStaticData.vmCommType);
+            Assert.True(Get<Label>(window, "labelCanTip").Visible);
+        }
+
+        [Fact]
         public void OpenSerial_APortThatIsGone_LeavesTheLinkClosedAndShowsTheTip()
         {
             FrmCommSet window = CommWindow();

@@ -61,12 +61,13 @@ namespace SyneTia.Tests
             }
         }
 
-        /// <summary>Record k: 2025/3/7 9:5:k, alarm 101 raised, 53.2 V, -1.5 A, cell 1 = 3312 mV; check byte = sum of 0..126.</summary>
+        /// <summary>Record k: 2025/3/7 9:5:k, alarm 101 raised, 53.2 V, -1.5 A, cell 1 = 3312 mV, cell 25 = 3300 mV, first sensor 25 °C; check byte = sum of 0..126.</summary>
         static byte[] Record(int k)
         {
             byte[] r = new byte[128];
             new byte[] { 25, 3, 7, 9, 5, (byte)k, 101, 0x11, 0x02, 0x14, 0x75, 0x21 }.CopyTo(r, 0);
             r[26] = 0x0C; r[27] = 0xF0;
+            r[74] = 0x0C; r[75] = 0xE4;
             r[90] = 65;
             r[127] = (byte)r.Take(127).Sum(b => b);
             return r;
@@ -107,14 +108,14 @@ namespace SyneTia.Tests
             Assert.Equal(new[] { "2", "2025/3/7 9:5:2\t" }, row.Take(2));
             Assert.Equal(new[] { "产生", "53.2", "-1.5" }, row.Skip(3).Take(3));
             Assert.Equal("3.312", row[18]);
-            Assert.Equal("25", row[42]);
+            Assert.Equal(new[] { "3.3", "0", "0", "0", "0", "0", "0", "0", "25" }, row.Skip(42).Take(9)); // cells 25-32, then the first sensor
             string[] csv = File.ReadAllLines(Get<string>(his, "ExcelPath"), Encoding.UTF8);
             Assert.Equal(3, csv.Length);
-            Assert.All(csv, line => Assert.Equal(49, line.Split(',').Length)); // 48 names, each row as wide
+            Assert.All(csv, line => Assert.Equal(57, line.Split(',').Length)); // 56 names, each row as wide
             // No., time, alarm, state, 53.2 V, -1.5 A, SOC, SOH, MOS states, max/min cell and temperature fields,
-            // 24 cells, 4 sensors, MOS and ambient temperature.
+            // 32 cells, 4 sensors, MOS and ambient temperature.
             Assert.Equal("2,2025/3/7 9:5:2\t," + vmStaticData.FaultByte[1, 1] + ",产生,53.2,-1.5,0,0,OFF,OFF,0,0,0,0,-40,0,-40,0,3.312,"
-                + string.Concat(Enumerable.Repeat("0,", 23)) + "25,-40,-40,-40,-40,null,", csv[2]);
+                + string.Concat(Enumerable.Repeat("0,", 23)) + "3.3," + string.Concat(Enumerable.Repeat("0,", 7)) + "25,-40,-40,-40,-40,null,", csv[2]);
         }
 
         [Fact]

@@ -153,7 +153,8 @@ namespace SyneTia.Tests
             // Block 0x178 (versions, SN, level-3 values), then block 0x100, whose message redraws the page.
             comm.ProcessRcvMsg(0, Reply(104, 0x18D - 0x178, 'S' << 8 | 'N', 0x18E - 0x178, '7' << 8, 0x1C3 - 0x178, 3700));
             comm.ProcessRcvMsg(0, Reply(120, 0x11C - 0x100, 25, 0x130 - 0x100, 3550, 0x115 - 0x100, 6, 0x113 - 0x100, 2,
-                0x133 - 0x100, 2000, 0x145 - 0x100, 31050, 0x129 - 0x100, 24 << 8 | 5, 0x12A - 0x100, 20 << 8));
+                0x133 - 0x100, 2000, 0x145 - 0x100, 31050, 0x129 - 0x100, 24 << 8 | 5, 0x12A - 0x100, 20 << 8,
+                0x10D - 0x100, 0x8000, 0x10E - 0x100, 500));
             Pump(() => Label("lblBalCur") != "");
 
             Assert.Equal("2.5", Label("lblBalCur"));
@@ -163,6 +164,7 @@ namespace SyneTia.Tests
             Assert.Equal("105", Label("lblDsgCurSet1"));
             Assert.Equal("60", Label("lblSleepTime"));
             Assert.Equal("240520", Label("lblMakeDate"));
+            Assert.Equal("2147484.148", Label("lblChgTotalAh")); // 0x8000 * 65536 + 500, in thousandths
             Assert.StartsWith("SN7", Label("lblSn"));
             Assert.Equal(Color.White, Get<Button>(read, "btnBatType3").ForeColor);
         }
@@ -180,6 +182,7 @@ namespace SyneTia.Tests
             CanReply(0x16B00180, 1, 2, 0x11, 0x0D, 0xDE);       // cell over-voltage level 1: 3550 mV
             CanReply(0x16B40180, 1, 2, 0x21, 0x70, 0xE4);       // charge over-current level 2: 30000 - 110 A x 10
             CanReply(0x16130180, 0, 25);                        // balance current 2.5 A
+            CanReply(0x160D0180, 0, 1, 0x86, 0xA4);             // discharged in all: 100004 thousandths
             CanReply(0x16330180, 1, (byte)'S', (byte)'N', (byte)'7');
             CanReply(0x161D0180, 2);                            // battery type 2
             Pump(() => Label("lblSn") != "" && Label("lblChgCurSet2") != "");
@@ -187,6 +190,7 @@ namespace SyneTia.Tests
             Assert.Equal("3.55", Label("lblCellVoltHighSet1"));
             Assert.Equal("110", Label("lblChgCurSet2"));
             Assert.Equal("2.5", Label("lblBalCur"));
+            Assert.Equal("100.004", Label("lblDsgTotalAh"));
             Assert.StartsWith("SN7", Label("lblSn"));
             Assert.Equal(Color.White, Get<Button>(read, "btnBatType3").ForeColor);
         }

@@ -240,9 +240,19 @@ namespace SyneTia.Comm
                     }
                 }
             }
+            else if (canDevType == PCAN_USBPRO_CHANNEL)
+            {
+                if (canIndex == 0)
+                {
+                    return can_Dev_can_pcan[canDevId].canIndex_0 == 0;
+                }
+                else
+                {
+                    return can_Dev_can_pcan[canDevId].canIndex_1 == 0;
+                }
+            }
 
-            // Unknown types, including the PCAN type, are reported busy here, unlike IsCanDevIdle,
-            // which reports them idle.
+            // Unknown types are reported busy here, unlike IsCanDevIdle, which reports them idle.
             return false;
         }
         /// <summary>

@@ -260,7 +260,7 @@ namespace SyneTia.Comm
 
         public bool OpenZCan(uint devtype, uint devind, uint canind, uint baudrate)
         {
-            bool bRet = false;
+            bool bRet = true;
 
             // The device itself is opened only when none of its channels are marked open, so a
             // second channel reuses the already open device.
@@ -268,11 +268,11 @@ namespace SyneTia.Comm
             {
                 try
                 {
-                    // A zero return from VCI_OpenDevice means failure; bRet stays false, but setup
-                    // below still runs.
+                    // A zero return from VCI_OpenDevice means failure, and nothing more is set up.
                     if (VCI_OpenDevice(devtype, devind, 0) == 0)
                     {
                         VCI_ResetCAN(devtype, devind, canind);
+                        return false;
                     }
                     else
                     {
@@ -282,22 +282,23 @@ namespace SyneTia.Comm
                 catch (Exception ex)
                 {
                     Console.WriteLine("发生异常：" + ex.ToString());
+                    return false;
                 }
             }
 
-            // Four bytes are allocated for the baud value and are never released here, so each
-            // call holds on to this memory.
+            // Four bytes hold the baud value for the call and are released after it.
             IntPtr initParm = Marshal.AllocHGlobal(Marshal.SizeOf(baudrate));
 
             Marshal.WriteInt32(initParm, (int)baudrate);
 
-            // A failed baud setting closes the device, yet init and start still run afterwards
-            // with the same arguments.
+            // A failed baud setting closes the device and ends the open.
             if (VCI_SetReference(devtype, devind, canind, 0, initParm) != 1)//设置波特率
             {
+                Marshal.FreeHGlobal(initParm);
                 VCI_CloseDevice(devtype, devind);
-                bRet = false;
+                return false;
             }
+            Marshal.FreeHGlobal(initParm);
 
             VCI_INIT_CONFIG initconfig = new VCI_INIT_CONFIG();
             initconfig.AccCode = Convert.ToUInt32("0x0", 16);
@@ -354,12 +355,16 @@ namespace SyneTia.Comm
                 bRet = false;
             }
 
-            // The channel is marked open even when init or start failed, so the next IsCanDevIdle
-            // sees the device as busy.
+            // The channel is marked open; when init or start failed, CloseCan releases it again, and
+            // the device too once none of its channels is left open.
             s_canManager.SetCanIndexValue(devtype, devind, canind, 1);
+            if (!bRet)
+            {
+                CloseCan(devtype, devind, canind);
+            }
 
-            // True only when this call opened the device; opening a second channel on an already
-            // open device returns false.
+            // True when the channel was set up and started, on a newly opened or an already open
+            // device.
             return bRet;
         }
 

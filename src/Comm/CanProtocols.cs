@@ -1161,7 +1161,7 @@ namespace SyneTia.Comm
 
         /// <summary>
         /// Bytes 0..1 are the high word and bytes 2..3 the low word, both big-endian. The total is
-        /// h*65536+l, divided by 1000 with integer division.
+        /// h*65536+l, divided by 1000 keeping the fraction.
         /// </summary>
         private void ParseEventMsg_0x160B(byte[] data)
         {
@@ -1175,9 +1175,8 @@ namespace SyneTia.Comm
             temp1[1] = data[0];
             UInt16 h = BitConverter.ToUInt16(temp1, 0);
 
-            // h=1 and l=0x86A0 give 100000, and 100000/1000 = 100. Any fraction is dropped before
-            // storing.
-            vmStaticData.vmNvmBatChgTotolCap = (UInt32)(l + h * 65536) / 1000;
+            // h=1 and l=0x86A0 give 100000, and 100000/1000 = 100; 100500 gives 100.5.
+            vmStaticData.vmNvmBatChgTotolCap = (UInt32)(l + h * 65536) / 1000.0;
             
         }
 
@@ -1187,7 +1186,7 @@ namespace SyneTia.Comm
         }
 
         /// <summary>
-        /// This uses the same high/low word layout and integer scaling as the charge total.
+        /// This uses the same high/low word layout and scaling as the charge total.
         /// </summary>
         private void ParseEventMsg_0x160D(byte[] data)
         {
@@ -1201,7 +1200,7 @@ namespace SyneTia.Comm
             temp1[1] = data[0];
             UInt16 h = BitConverter.ToUInt16(temp1, 0);
 
-            vmStaticData.vmNvmBatDsgTotolCap = (UInt32)(l + h * 65536) / 1000;
+            vmStaticData.vmNvmBatDsgTotolCap = (UInt32)(l + h * 65536) / 1000.0;
             
         }
 

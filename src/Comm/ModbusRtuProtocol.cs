@@ -269,8 +269,8 @@ namespace SyneTia.Comm
 			// 32-bit value, high word first: high 1, low 34464 gives 100000, and /1000 gives 100.
 			vmStaticData.vmNvmBatRatedCap = (((double)Buffer[265 - b]*65536 + Buffer[266 - b])) / 1000;      // 130
 			vmStaticData.vmNvmBatActCap =((( double)Buffer[267 - b] * 65536 + Buffer[268 - b])) / 1000;        // 140
-			vmStaticData.vmNvmBatChgTotolCap = ((Buffer[269 - b] * 65536 + Buffer[270 - b])) / 1000;    // 150
-			vmStaticData.vmNvmBatDsgTotolCap = ((Buffer[271 - b] * 65536 + Buffer[272 - b])) / 1000;    // 160
+			vmStaticData.vmNvmBatChgTotolCap = (((double)Buffer[269 - b] * 65536 + Buffer[270 - b])) / 1000;    // 150
+			vmStaticData.vmNvmBatDsgTotolCap = (((double)Buffer[271 - b] * 65536 + Buffer[272 - b])) / 1000;    // 160
 			vmStaticData.vmNvmHeatStartT = ((double)Buffer[273 - b])-40; //170
 			vmStaticData.vmNvmHeatEndT = ((double)Buffer[274 - b])- 40; // 180
 			vmStaticData.vmNvmBatType = (ushort)Buffer[275 - b]; // 190

@@ -87,8 +87,8 @@ namespace SyneTia.Forms
         #region 初始化
         /// <summary>
         /// Column order must match the order of vmAlarmList, because ShowAlarmList adds those
-        /// strings as subitems after the number column. That gives 18 fixed columns, 24 cell
-        /// voltages, 4 cell temperatures and 2 more, 48 in all. If the language is neither Chinese
+        /// strings as subitems after the number column. That gives 18 fixed columns, 32 cell
+        /// voltages, 4 cell temperatures and 2 more, 56 in all. If the language is neither Chinese
         /// nor English, the list is left with no columns.
         /// </summary>
         public void Init()
@@ -116,7 +116,7 @@ namespace SyneTia.Forms
                 listViewHis.Columns.Add("最低温度");
                 listViewHis.Columns.Add("位置");
 
-                for (int i = 0; i < 24; i++)
+                for (int i = 0; i < 32; i++)
                 {
                     listViewHis.Columns.Add("电压" + (i + 1).ToString());
                 }
@@ -148,7 +148,7 @@ namespace SyneTia.Forms
                 listViewHis.Columns.Add("MaxT Pos");
                 listViewHis.Columns.Add("MinT");
                 listViewHis.Columns.Add("MinT Pos");
-                for (int i = 0; i < 24; i++)
+                for (int i = 0; i < 32; i++)
                 {
                     listViewHis.Columns.Add("CellV" + (i + 1).ToString());
                 }
@@ -199,7 +199,7 @@ namespace SyneTia.Forms
                     excelColumnName.Add("最低温度");
                     excelColumnName.Add("位置最低温度");
 
-                    for (int i = 0; i < 24; i++)
+                    for (int i = 0; i < 32; i++)
                     {
                         excelColumnName.Add("单体电压" + (i + 1).ToString());
                     }
@@ -232,7 +232,7 @@ namespace SyneTia.Forms
                     excelColumnName.Add("Min Temp");
                     excelColumnName.Add("Min Temp Pos");
 
-                    for (int i = 0; i < 24; i++)
+                    for (int i = 0; i < 32; i++)
                     {
                         excelColumnName.Add("Cell V" + (i + 1).ToString());
                     }
@@ -264,9 +264,9 @@ namespace SyneTia.Forms
         {
             string Msg = "";
             Msg += vmStaticData.vmCurAlarmNo.ToString() + ",";
-            // Only the 47 slots the header names (ParseEventAlarm fills 0-46); the rest of
+            // Only the 55 slots the header names (ParseEventAlarm fills 0-54); the rest of
             // vmAlarmList holds leftovers.
-            for (int i = 0; i < 47; i++)
+            for (int i = 0; i < 55; i++)
             {
                 Msg += vmStaticData.vmAlarmList[i] + ",";
             }

@@ -890,8 +890,8 @@ namespace SyneTia.ViewModel
             vmAlarmList[14] = vmAlarmData[22].ToString();
             vmAlarmList[15] = (vmAlarmData[23] - 40).ToString();
             vmAlarmList[16] = vmAlarmData[24].ToString();
-            // Offsets 26..88 hold consecutive 16-bit values divided by 1000. Example: a raw 3312
-            // becomes "3.312".
+            // Offsets 26..88 hold the 32 cell voltages, 16-bit values divided by 1000, in slots
+            // 17..48; the temperatures follow in slots 49..54. Example: a raw 3312 becomes "3.312".
             vmAlarmList[17] = (vmUtility.ConvertUint16(vmAlarmData, 26) / 1000.0).ToString();
             vmAlarmList[18] = (vmUtility.ConvertUint16(vmAlarmData, 28) / 1000.0).ToString();
             vmAlarmList[19] = (vmUtility.ConvertUint16(vmAlarmData, 30) / 1000.0).ToString();
@@ -926,29 +926,29 @@ namespace SyneTia.ViewModel
             vmAlarmList[46] = (vmUtility.ConvertUint16(vmAlarmData, 84) / 1000.0).ToString();
             vmAlarmList[47] = (vmUtility.ConvertUint16(vmAlarmData, 86) / 1000.0).ToString();
             vmAlarmList[48] = (vmUtility.ConvertUint16(vmAlarmData, 88) / 1000.0).ToString();
-            vmAlarmList[41] = (vmAlarmData[90] - 40).ToString();
-            vmAlarmList[42] = (vmAlarmData[91] - 40).ToString();
+            vmAlarmList[49] = (vmAlarmData[90] - 40).ToString();
+            vmAlarmList[50] = (vmAlarmData[91] - 40).ToString();
             // A raw 255 marks a temperature channel with no reading. It is shown as "null" instead
             // of the 215 the offset would give.
             if (vmAlarmData[92] == 255)
             {
-                vmAlarmList[43] = "null";
+                vmAlarmList[51] = "null";
             }
             else
             {
-                vmAlarmList[43] = (vmAlarmData[92] - 40).ToString();
+                vmAlarmList[51] = (vmAlarmData[92] - 40).ToString();
             }
 
             if (vmAlarmData[93] == 255)
             {
-                vmAlarmList[44] = "null";
+                vmAlarmList[52] = "null";
             }
             else
             {
-                vmAlarmList[44] = (vmAlarmData[93] - 40).ToString();
+                vmAlarmList[52] = (vmAlarmData[93] - 40).ToString();
             }
-            vmAlarmList[45] = (vmAlarmData[94] - 40).ToString();
-            vmAlarmList[46] = "null";
+            vmAlarmList[53] = (vmAlarmData[94] - 40).ToString();
+            vmAlarmList[54] = "null";
 
             // Offsets 96..97 fill slot 6 last, after the per-cell fields.
             vmAlarmList[6] = (vmUtility.ConvertUint16(vmAlarmData, 96) / 10.0).ToString();
