@@ -1,9 +1,13 @@
 using System;
 using System.IO;
 using System.IO.Ports;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Collections.Generic;
 using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
 using System.Windows.Forms;
 using SyneTia.Comm;
 using SyneTia.Forms;
@@ -109,6 +113,107 @@ namespace SyneTia.Tests
 
             Assert.Equal(vmStaticData.eCommType.E_COMM_NONE, vmStaticData.vmCommType);
             Assert.True(Get<Label>(window, "labelCanTip").Visible);
+        }
+
+        [Fact]
+        public void OpenSerialButton_WithCanOpen_ClosesTheCanLink()
+        {
+            using (UdpClient board = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            {
+                Environment.SetEnvironmentVariable("SIMBOARD_CAN", "127.0.0.1:" + ((IPEndPoint)board.Client.LocalEndPoint).Port);
+                try
+                {
+                    FrmCommSet window = CommWindow();
+                    TabControl tabs = Get<TabControl>(window, "tabControlCommSet");
+                    tabs.SelectedIndex = 1;
+                    Get<ComboBox>(window, "cbDevType").SelectedIndex = 4; // PCAN-USB
+                    Get<Button>(window, "btn_openCan").PerformClick();
+                    Assert.Equal(vmStaticData.eCommType.E_COMM_CAN, vmStaticData.vmCommType);
+
+                    Get<ToolStripMenuItem>(main, "menuCommSet").PerformClick();
+                    tabs.SelectedIndex = 0; // the CAN page and its button are hidden now
+                    Button open = Get<Button>(window, "btnOpen");
+                    open.Enabled = true; // as while ports are listed
+                    open.PerformClick();
+
+                    Assert.Equal(vmStaticData.eCommType.E_COMM_NONE, vmStaticData.vmCommType);
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("SIMBOARD_CAN", null);
+                }
+            }
+        }
+
+        [Fact]
+        public void PortList_HoldsMoreThanTenPorts()
+        {
+            // Mono lists /dev/ttyUSB* as serial ports; the test adds eleven (needs write access to /dev, as CI has).
+            string[] added = Enumerable.Range(0, 11).Select(i => "/dev/ttyUSB" + (9000 + i)).ToArray();
+            try
+            {
+                foreach (string port in added)
+                {
+                    File.WriteAllText(port, "");
+                }
+
+                ComboBox ports = Get<ComboBox>(CommWindow(), "cbSerialNo");
+
+                Assert.Subset(new HashSet<object>(ports.Items.Cast<object>()), new HashSet<object>(added));
+            }
+            finally
+            {
+                foreach (string port in added)
+                {
+                    File.Delete(port);
+                }
+            }
+        }
+
+        /// <summary>Mono's SerialPort reads through an internal stream: this one is open and hands out the given reads, one a call.</summary>
+        sealed class HeldReads : RealProxy
+        {
+            readonly Queue<byte[]> reads;
+
+            HeldReads(Queue<byte[]> reads) : base(typeof(SerialPort).Assembly.GetType("System.IO.Ports.ISerialStream")) { this.reads = reads; }
+
+            public static SerialPort Port(params byte[][] reads)
+            {
+                SerialPort port = new SerialPort();
+                typeof(SerialPort).GetField("stream", Any).SetValue(port, new HeldReads(new Queue<byte[]>(reads)).GetTransparentProxy());
+                typeof(SerialPort).GetField("is_open", Any).SetValue(port, true);
+                return port;
+            }
+
+            public override IMessage Invoke(IMessage msg)
+            {
+                IMethodCallMessage call = (IMethodCallMessage)msg;
+                object ret = null;
+                if (call.MethodName == "get_BytesToRead")
+                {
+                    ret = reads.Count > 0 ? reads.Peek().Length : 0;
+                }
+                else if (call.MethodName == "Read")
+                {
+                    byte[] read = reads.Dequeue();
+                    read.CopyTo((byte[])call.Args[0], (int)call.Args[1]);
+                    ret = read.Length;
+                }
+                return new ReturnMessage(ret, call.Args, call.ArgCount, call.LogicalCallContext, call);
+            }
+        }
+
+        [Fact]
+        public void SerialReply_ArrivingInTwoReads_AfterTheAddressByte_IsJoined()
+        {
+            FrmCommSet window = CommWindow();
+            byte[] reply = Reply(127, 56, 487); // 48.7 V
+            SerialPort port = HeldReads.Port(reply.Take(1).ToArray(), reply.Skip(1).ToArray());
+
+            window.mySerialPort_DataReceived(port, null);
+            window.mySerialPort_DataReceived(port, null);
+
+            Assert.Equal(48.7, vmStaticData.vmSumV);
         }
 
         [Fact]

@@ -215,6 +215,16 @@ namespace SyneTia.Tests
         }
 
         [Fact]
+        public void Start_PlacesTheLivePageAndHighlightsItsTab()
+        {
+            vmStaticData.vmLanguage = "en-US"; // showing the window runs the start pass, which flips it to zh-CN
+            main.Show();
+
+            Assert.Same(live, Get<Panel>(main, "panelChildForm").Controls.Cast<Control>().Single());
+            Assert.Equal(System.Drawing.Color.FromArgb(0, 120, 240), Get<Button>(main, "btnLiveData").BackColor);
+        }
+
+        [Fact]
         public void Language_SwitchesDesignerAndRunTimeTexts_AndBack()
         {
             vmStaticData.vmLanguage = "en-US"; // showing the window runs the start pass, which flips it to zh-CN

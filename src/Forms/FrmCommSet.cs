@@ -21,7 +21,7 @@ namespace SyneTia.Forms
         Comm.SerialComm m_SerialPort = new Comm.SerialComm();
         #region  串口获取名字
 
-        private String[] SerialPortName = new String[10];
+        private String[] SerialPortName = new String[256];
         int SerialPortNum = 0;
         FrmMain m_FatherFrm;
 
@@ -88,7 +88,7 @@ namespace SyneTia.Forms
                     if (ports.Properties["Name"].Value != null)
                     {
                         String Name = ports.Properties["Name"].Value.ToString();
-                        int IndexBegin = Name.IndexOf("(");
+                        int IndexBegin = Name.LastIndexOf("(");
                         //COME放到串口列表
                         SerialPortName[SerialPortNum++] = Name.Substring(IndexBegin + 1, Name.Length - IndexBegin - 2);
                     }
@@ -97,13 +97,14 @@ namespace SyneTia.Forms
         private void LoadPortDeviceName()
         {
             GetPortDeviceName();
-            // The selection is cleared before refilling. Items already listed are not added twice,
-            // and when no port is found the list is emptied and opening is disabled.
+            // The selection is cleared and the list refilled with the ports found now; when no port
+            // is found the list is emptied and opening is disabled.
             cbSerialNo.SelectedIndex = -1;
             cbSerialNo.Text = string.Empty;
             //串口个数不为0
             if (SerialPortNum > 0)
             {
+                cbSerialNo.Items.Clear();
                 for (int i = 0; i < SerialPortNum; i++)
                 {
                     if (!cbSerialNo.Items.Contains(SerialPortName[i]))
@@ -211,10 +212,10 @@ namespace SyneTia.Forms
             else
             {
                 // One button works as a toggle. If CAN is the open link, this click is passed to
-                // the CAN button so that CAN is closed instead.
+                // the CAN button's handler (its tab page is hidden) so that CAN is closed instead.
                 if (vmStaticData.CheckPortCan())
                 {
-                    btn_openCan.PerformClick();
+                    btn_openCan_Click(sender, e);
                     return;
                 }
                 else if (vmStaticData.CheckPortSerial())
@@ -358,7 +359,8 @@ namespace SyneTia.Forms
                             CommonValueClear();
                         }
                     }
-                    else
+                    // A lone address byte is kept until the function byte arrives.
+                    else if (common.Uartwrite > 1)
                     {
                         CommonValueClear();
                     }
@@ -636,10 +638,10 @@ namespace SyneTia.Forms
         private void btn_openCan_Click(object sender, EventArgs e)
         {
             // This mirrors btnOpen: with serial open, the click closes serial through its own
-            // button.
+            // button's handler.
             if (vmStaticData.CheckPortSerial())
             {
-                btnOpen.PerformClick();
+                btnOpen_Click(sender, e);
                 return;
             }
             else if (vmStaticData.CheckPortCan())

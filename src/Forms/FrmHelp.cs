@@ -38,9 +38,9 @@ namespace SyneTia.Forms
 
         private void linkParameter_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            // The sheet is resolved against the process's current directory, not the executable's
-            // folder.
-            string path = Environment.CurrentDirectory;
+            // The sheet is resolved against the executable's folder, wherever the program was
+            // started from.
+            string path = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\');
             path += "\\Help\\均衡宝R24TV参数配置表-231030.xlsx";
             // The path is quoted so a space in the directory survives as one explorer argument.
             Process.Start("explorer", "\"" + path + "\"");

@@ -1373,7 +1373,7 @@ namespace SyneTia.Forms
             this.btnReadData.FlatAppearance.BorderColor = System.Drawing.Color.WhiteSmoke;
             this.btnReadData.FlatAppearance.BorderSize = 0;
             this.btnReadData.ForeColor = System.Drawing.Color.Black;
-            this.btnReadData.Image = global::SyneTia.Properties.Resources.tab41;
+            this.btnReadData.Image = global::SyneTia.Properties.Resources.tab11;
             this.btnReadData.Name = "btnReadData";
             this.btnReadData.UseVisualStyleBackColor = false;
             this.btnReadData.Click += new System.EventHandler(this.btnReadData_Click);
@@ -1399,7 +1399,7 @@ namespace SyneTia.Forms
             this.btnHisAlarm.FlatAppearance.BorderColor = System.Drawing.Color.WhiteSmoke;
             this.btnHisAlarm.FlatAppearance.BorderSize = 0;
             this.btnHisAlarm.ForeColor = System.Drawing.Color.Black;
-            this.btnHisAlarm.Image = global::SyneTia.Properties.Resources.tab21;
+            this.btnHisAlarm.Image = global::SyneTia.Properties.Resources.tab41;
             this.btnHisAlarm.Name = "btnHisAlarm";
             this.btnHisAlarm.UseVisualStyleBackColor = false;
             this.btnHisAlarm.Click += new System.EventHandler(this.btnHisAlarm_Click);
@@ -1412,7 +1412,7 @@ namespace SyneTia.Forms
             this.btnWriteData.FlatAppearance.BorderColor = System.Drawing.Color.WhiteSmoke;
             this.btnWriteData.FlatAppearance.BorderSize = 0;
             this.btnWriteData.ForeColor = System.Drawing.Color.Black;
-            this.btnWriteData.Image = global::SyneTia.Properties.Resources.tab11;
+            this.btnWriteData.Image = global::SyneTia.Properties.Resources.tab21;
             this.btnWriteData.Name = "btnWriteData";
             this.btnWriteData.UseVisualStyleBackColor = false;
             this.btnWriteData.Click += new System.EventHandler(this.btnWriteData_Click);
