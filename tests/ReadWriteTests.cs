@@ -314,6 +314,7 @@ namespace SyneTia.Tests
             Box("textBoxCellVoltHigh1", "3.65");
             Box("textBoxCellVoltHigh4", "2");
             Box("textBoxSumVoltHigh1", "58.4");
+            Box("textBoxSumVoltHigh4", "1.001");             // 1.001 x 1000 is just under 1001 in binary
             Box("textBoxChgCurHigh1", "105");
             Box("textBoxDsgCurHigh1", "105");
             Box("textBoxChgTempHigh1", "-5");
@@ -330,6 +331,7 @@ namespace SyneTia.Tests
             Assert.Equal(3650, w[0x130].Single());            // V x 1000
             Assert.Equal(2000, w[0x133].Single());            // delay s x 1000
             Assert.Equal(584, w[0x138].Single());             // pack V x 10
+            Assert.Equal(1001, w[0x13B].Single());            // delay s x 1000, rounded
             Assert.Equal(30000 - 1050, w[0x140].Single());    // charge A: 30000 - A x 10
             Assert.Equal(30000 + 1050, w[0x145].Single());    // discharge A: 30000 + A x 10
             Assert.Equal(35, w[0x14A].Single());              // degrees + 40
@@ -423,6 +425,25 @@ namespace SyneTia.Tests
             Assert.Equal("120", Box("textBoxDsgCurHigh1"));
             Assert.Equal("", Box("textBoxSn"));
             Assert.Empty(SentModbus());
+        }
+
+        [Fact]
+        public void Defaults_InTheAfternoon_ShowTheClockIn24Hours()
+        {
+            string tz = Environment.GetEnvironmentVariable("TZ");
+            Environment.SetEnvironmentVariable("TZ", "Etc/GMT" + (DateTime.UtcNow.Hour - 14).ToString("+0;-0")); // local time 14:xx under Mono
+            TimeZoneInfo.ClearCachedData();
+            try
+            {
+                Click(write, "btnDefault_Click");
+
+                Assert.Equal(DateTime.Now.ToString("HH"), Box("textBoxRtc").Substring(0, 2));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("TZ", tz);
+                TimeZoneInfo.ClearCachedData();
+            }
         }
 
         [Fact]

@@ -128,6 +128,9 @@ namespace SyneTia.Tests
 
             Assert.Equal(Write(0xFC, 5350), sent);
             Assert.True(Pump(() => Icon("btnSet4Result") == "ok"));
+            Text("textBoxVolt", "40.05"); // x 100 is just under 4005 in binary
+            Click("btnVolt1_Click");
+            Assert.Equal(Write(0xFC, 4005), NextFrame());
         }
 
         [Fact]

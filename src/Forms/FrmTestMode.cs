@@ -818,7 +818,7 @@ namespace SyneTia.Forms
             // becomes 65500.
             ret = BtnUtility.ConvertTextBox(textBoxVolt.Text, out curVal, 0, 655);
             // Sent in hundredths of a volt. For example, 52.3 V is sent as 5230.
-            curVal = curVal * 100;
+            curVal = Math.Round(curVal * 100);
             if (ret)
             {
                 if (vmStaticData.CheckPortSerial())

@@ -33,8 +33,8 @@ namespace SyneTia.Forms
             }
             else
             {
-                // The cast truncates toward zero. For example, 12.5 V becomes 12500 (0x30D4).
-                UInt16 _value = (UInt16)(doubleValue * 1000);
+                // Rounded to the nearest thousandth. For example, 12.5 V becomes 12500 (0x30D4).
+                UInt16 _value = (UInt16)Math.Round(doubleValue * 1000);
 
                 // Serial is checked before CAN, so when both checks pass, only the Modbus register
                 // is written.
@@ -899,8 +899,8 @@ namespace SyneTia.Forms
             else
             {
                 // 65.535 V is the highest value the text box allows, and it scales to 65535. For
-                // example, 3.65 sends about 3650, truncated.
-                UInt16 _value = (UInt16)(doubleValue * 1000);
+                // example, 3.65 sends 3650, rounded.
+                UInt16 _value = (UInt16)Math.Round(doubleValue * 1000);
 
                 if (vmStaticData.CheckPortSerial())
                 {
@@ -951,7 +951,7 @@ namespace SyneTia.Forms
             }
             else
             {
-                UInt16 _value = (UInt16)(doubleValue * 1000);
+                UInt16 _value = (UInt16)Math.Round(doubleValue * 1000);
 
                 if (vmStaticData.CheckPortSerial())
                 {
@@ -1000,7 +1000,7 @@ namespace SyneTia.Forms
             }
             else
             {
-                UInt16 _value = (UInt16)(doubleValue * 1000);
+                UInt16 _value = (UInt16)Math.Round(doubleValue * 1000);
 
                 if (vmStaticData.CheckPortSerial())
                 {
@@ -1053,7 +1053,7 @@ namespace SyneTia.Forms
             }
             else
             {
-                UInt16 _value = (UInt16)(doubleValue * 1000);
+                UInt16 _value = (UInt16)Math.Round(doubleValue * 1000);
 
                 if (vmStaticData.CheckPortSerial())
                 {
@@ -1106,7 +1106,7 @@ namespace SyneTia.Forms
             }
             else
             {
-                UInt16 _value = (UInt16)(doubleValue * 1000);
+                UInt16 _value = (UInt16)Math.Round(doubleValue * 1000);
 
                 if (vmStaticData.CheckPortSerial())
                 {
@@ -1155,7 +1155,7 @@ namespace SyneTia.Forms
             }
             else
             {
-                UInt16 _value = (UInt16)(doubleValue * 1000);
+                UInt16 _value = (UInt16)Math.Round(doubleValue * 1000);
 
                 if (vmStaticData.CheckPortSerial())
                 {
@@ -1203,7 +1203,7 @@ namespace SyneTia.Forms
             }
             else
             {
-                UInt16 _value = (UInt16)(doubleValue * 1000);
+                UInt16 _value = (UInt16)Math.Round(doubleValue * 1000);
 
                 if (vmStaticData.CheckPortSerial())
                 {
@@ -1254,7 +1254,7 @@ namespace SyneTia.Forms
             }
             else
             {
-                UInt16 _value = (UInt16)(doubleValue * 1000);
+                UInt16 _value = (UInt16)Math.Round(doubleValue * 1000);
 
                 if (vmStaticData.CheckPortSerial())
                 {

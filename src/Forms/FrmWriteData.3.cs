@@ -155,9 +155,9 @@ namespace SyneTia.Forms
             }
             else
             {
-                // With thousandths scaling, 2.5 becomes 2500, and truncation drops any digit past
-                // the third decimal.
-                ushort val = (ushort)(volt * 1000.0);
+                // With thousandths scaling, 2.5 becomes 2500, and any digit past the third decimal
+                // is rounded off.
+                ushort val = (ushort)Math.Round(volt * 1000.0);
                 if (vmStaticData.CheckPortSerial())
                 {
                     this.WaitPatchSetPro2++;
@@ -307,7 +307,7 @@ namespace SyneTia.Forms
             }
             else
             {
-                ushort val = (ushort)(volt * 1000.0);
+                ushort val = (ushort)Math.Round(volt * 1000.0);
                 if (vmStaticData.CheckPortSerial())
                 {
                     this.WaitPatchSetPro2++;
@@ -502,7 +502,7 @@ namespace SyneTia.Forms
             }
             else
             {
-                ushort val = (ushort)(volt * 1000.0);
+                ushort val = (ushort)Math.Round(volt * 1000.0);
                 if (vmStaticData.CheckPortSerial())
                 {
                     this.WaitPatchSetPro3++;
@@ -652,7 +652,7 @@ namespace SyneTia.Forms
             }
             else
             {
-                ushort val = (ushort)(volt * 1000.0);
+                ushort val = (ushort)Math.Round(volt * 1000.0);
                 if (vmStaticData.CheckPortSerial())
                 {
                     this.WaitPatchSetPro3++;
@@ -692,7 +692,7 @@ namespace SyneTia.Forms
             }
             else
             {
-                ushort val = (ushort)(volt * 1000.0);
+                ushort val = (ushort)Math.Round(volt * 1000.0);
                 if (vmStaticData.CheckPortSerial())
                 {
                     this.WaitPatchSetPro3++;
@@ -770,7 +770,7 @@ namespace SyneTia.Forms
             }
             else
             {
-                ushort val = (ushort)(volt * 1000.0);
+                ushort val = (ushort)Math.Round(volt * 1000.0);
                 if (vmStaticData.CheckPortSerial())
                 {
                     this.WaitPatchSetPro4++;
@@ -806,7 +806,7 @@ namespace SyneTia.Forms
             }
             else
             {
-                ushort val = (ushort)(volt * 1000.0);
+                ushort val = (ushort)Math.Round(volt * 1000.0);
                 if (vmStaticData.CheckPortSerial())
                 {
                     this.WaitPatchSetPro4++;
@@ -842,7 +842,7 @@ namespace SyneTia.Forms
             }
             else
             {
-                ushort val = (ushort)(volt * 1000.0);
+                ushort val = (ushort)Math.Round(volt * 1000.0);
                 if (vmStaticData.CheckPortSerial())
                 {
                     this.WaitPatchSetPro4++;
@@ -882,7 +882,7 @@ namespace SyneTia.Forms
             }
             else
             {
-                ushort val = (ushort)(volt * 1000.0);
+                ushort val = (ushort)Math.Round(volt * 1000.0);
                 if (vmStaticData.CheckPortSerial())
                 {
                     this.WaitPatchSetPro4++;

@@ -137,9 +137,9 @@ namespace SyneTia.Forms
             {
                 // The delay is typed in seconds with three decimals and sent in thousandths. 2.5
                 // becomes 2500, and the upper bound 65.535 becomes 65535, which still fits a
-                // ushort. The cast truncates, so a binary value just under a whole thousandth
-                // loses one count.
-                ushort txdata = (ushort)(tx_value * 1000);
+                // ushort. It is rounded, so a binary value just under a whole thousandth keeps
+                // its count.
+                ushort txdata = (ushort)Math.Round(tx_value * 1000);
                 if (ViewModel.vmStaticData.CheckPortSerial())
                 {
                     WaitPatchSetPro4++;
@@ -350,7 +350,7 @@ namespace SyneTia.Forms
             else
             {
                 // Same millisecond scaling as the other delays: 1.2 becomes 1200.
-                ushort txdata = (ushort)(tx_value * 1000);
+                ushort txdata = (ushort)Math.Round(tx_value * 1000);
                 if (ViewModel.vmStaticData.CheckPortSerial())
                 {
                     WaitPatchSetPro5++;
@@ -514,7 +514,7 @@ namespace SyneTia.Forms
             else
             {
                 // Same millisecond scaling: 0.5 becomes 500.
-                ushort txdata = (ushort)(tx_value * 1000);
+                ushort txdata = (ushort)Math.Round(tx_value * 1000);
                 if (ViewModel.vmStaticData.CheckPortSerial())
                 {
                     WaitPatchSetPro5++;
@@ -708,7 +708,7 @@ namespace SyneTia.Forms
             }
             else
             {
-                ushort txdata = (ushort)(tx_value * 1000);
+                ushort txdata = (ushort)Math.Round(tx_value * 1000);
                 if (ViewModel.vmStaticData.CheckPortSerial())
                 {
                     WaitPatchSetPro6++;
@@ -868,7 +868,7 @@ namespace SyneTia.Forms
             }
             else
             {
-                ushort txdata = (ushort)(tx_value * 1000);
+                ushort txdata = (ushort)Math.Round(tx_value * 1000);
                 if (ViewModel.vmStaticData.CheckPortSerial())
                 {
                     WaitPatchSetPro6++;

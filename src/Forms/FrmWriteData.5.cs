@@ -80,9 +80,9 @@ namespace SyneTia.Forms
                 return ret;
             }
             // The delay is sent in thousandths. For example, 2.5 becomes 2500. The range of 0 to
-            // 65.535 keeps the scaled value within 0 to 65535, and the cast drops any fraction
-            // below one thousandth.
-            var data16 = (ushort)(data * 1000);
+            // 65.535 keeps the scaled value within 0 to 65535, and any fraction below one
+            // thousandth is rounded off.
+            var data16 = (ushort)Math.Round(data * 1000);
             if (ViewModel.vmStaticData.CheckPortSerial())
             {
                 WaitPatchSetPro7 += 1;
@@ -240,7 +240,7 @@ namespace SyneTia.Forms
             }
             // Same thousandths scaling as the high-temperature delay. For example, 0.5 becomes
             // 500.
-            var data16 = (ushort)(data * 1000);
+            var data16 = (ushort)Math.Round(data * 1000);
 			if (ViewModel.vmStaticData.CheckPortSerial())
             {
                 WaitPatchSetPro7 += 1;

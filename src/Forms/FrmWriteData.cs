@@ -451,7 +451,7 @@ namespace SyneTia.Forms
             // result within a ushort.
             if (BtnUtility.ConvertTextBox(textBoxBalStartVolt.Text, out double value, 0, 65.535))
             {
-                value *= 1000;
+                value = Math.Round(value * 1000);
                 if (vmStaticData.CheckPortSerial())
                 {
                     WaitPatchSetParam1++;
@@ -487,7 +487,7 @@ namespace SyneTia.Forms
             int ret = 1;
             if (BtnUtility.ConvertTextBox(textBoxBalDeltaVolt.Text, out double value, 0, 65.535))
             {
-                value *= 1000;
+                value = Math.Round(value * 1000);
                 if (vmStaticData.CheckPortSerial())
                 {
                     WaitPatchSetParam1++;
@@ -558,9 +558,9 @@ namespace SyneTia.Forms
             if (BtnUtility.ConvertTextBox(textBoxChgTotalAh.Text, out double value, 0, 2147483.647))
             {
                 ushort[] usData = new ushort[2];
-                value *= 1000;
-                // Casting a double to ushort truncates, so any fraction left after scaling is
-                // dropped.
+                value = Math.Round(value * 1000);
+                // Rounded after scaling, so a product just under a whole number still gives that
+                // number and the casts below drop nothing.
                 usData[0] = (ushort)(value / 65536);
                 usData[1] = (ushort)(value % 65536);
                 if (vmStaticData.CheckPortSerial())
@@ -602,7 +602,7 @@ namespace SyneTia.Forms
             if (BtnUtility.ConvertTextBox(textBoxDsgTotalAh.Text, out double value, 0, 2147483.647))
             {
                 ushort[] usData = new ushort[2];
-                value *= 1000;
+                value = Math.Round(value * 1000);
                 usData[0] = (ushort)(value / 0x10000);
                 usData[1] = (ushort)(value % 0x10000);
                 if (vmStaticData.CheckPortSerial())
@@ -675,7 +675,7 @@ namespace SyneTia.Forms
             if (BtnUtility.ConvertTextBox(textBoxSamplingRes.Text, out double value, 0, 65.535))
             {
                 // Scaled by 1000, so 0.5 is sent as 500.
-                ushort usData = (ushort)(value * 1000);
+                ushort usData = (ushort)Math.Round(value * 1000);
                 if (vmStaticData.CheckPortSerial())
                 {
                     WaitPatchSetParam2++;
@@ -738,13 +738,13 @@ namespace SyneTia.Forms
         private int btnEvent_SetRatedCap(ushort TimeOut)
         {
             int ret = 1;
-            // Scaled by 1000 and split high word first, as with the Ah totals. This limit is 1000
-            // times wider than the one for the Ah totals, so scaled values above 4294967295 do not
-            // fit the two words.
-            if (BtnUtility.ConvertTextBox(textBoxRatedCap.Text, out double value, 0, 2147483647))
+            // Scaled by 1000 and split high word first, as with the Ah totals. The limit of
+            // 4294967.295 keeps the scaled value within the two words (4294967295), as the read
+            // page reads them back unsigned.
+            if (BtnUtility.ConvertTextBox(textBoxRatedCap.Text, out double value, 0, 4294967.295))
             {
                 ushort[] usData = new ushort[2];
-                value *= 1000;
+                value = Math.Round(value * 1000);
                 usData[0] = (ushort)(value / 65536);
                 usData[1] = (ushort)(value % 65536);
                 if (vmStaticData.CheckPortSerial())
@@ -780,10 +780,10 @@ namespace SyneTia.Forms
         {
             int ret = 1;
             // Same word split and limit as the rated capacity.
-            if (BtnUtility.ConvertTextBox(textBoxActCap.Text, out double value, 0, 2147483647))
+            if (BtnUtility.ConvertTextBox(textBoxActCap.Text, out double value, 0, 4294967.295))
             {
                 ushort[] usData = new ushort[2];
-                value *= 1000;
+                value = Math.Round(value * 1000);
                 usData[0] = (ushort)(value / 0x10000);
                 usData[1] = (ushort)(value % 0x10000);
                 if (vmStaticData.CheckPortSerial())

@@ -166,7 +166,7 @@ namespace SyneTia.Forms
             // SOC is copied with no fallback, so an unread value shows as 0.
             BtnUtility.TextBoxDataUpdate(textBoxSoc, vmStaticData.vmSoc.ToString());
             // Taken from the local clock when the form is filled, not when the data is written.
-            BtnUtility.TextBoxDataUpdate(textBoxRtc, DateTime.Now.ToString("hh:mm:ss"));
+            BtnUtility.TextBoxDataUpdate(textBoxRtc, DateTime.Now.ToString("HH:mm:ss"));
             // These identifier fields are emptied, so text from an earlier device is not carried
             // into this one.
             BtnUtility.TextBoxDataUpdate(textBoxBatCode, "");
