@@ -46,6 +46,7 @@ namespace SyneTia.Tests
             his = Get<FrmHisAlarm>(main, "frmHisAlarm_Vrb");
             his.Init();
             up = Get<FrmUpgrade>(main, "frmUpgrade_Vrb");
+            Click(main, "btnUpgrade_Click"); // the upgrade page is shown before its buttons are used
         }
 
         public void Dispose()
@@ -220,12 +221,30 @@ namespace SyneTia.Tests
         }
 
         [Fact]
+        public void UpgradeDrop_A40KbImage_IsLoadedWithoutAnErrorBox()
+        {
+            byte[] image = new byte[0xA000];
+            Encoding.ASCII.GetBytes("1026SIM-BMS-FW..").CopyTo(image, 0x4000);
+            var boxes = new List<Form>();
+            var closer = new System.Windows.Forms.Timer { Interval = 50, Enabled = true };
+            closer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => { boxes.Add(f); f.Close(); });
+
+            Drop(image);
+            closer.Dispose();
+
+            Assert.Empty(boxes);
+            Assert.EndsWith("]  1026SIM-BMS-FW..", Log.Items.Cast<string>().Last());
+        }
+
+        [Fact]
         public void UpgradeSerial_SendsFramedBlocks_HonoursAResend_AndReportsSuccess()
         {
             vmStaticData.vmCommType = vmStaticData.eCommType.E_COMM_SERIAL;
             byte[] image = Enumerable.Range(0, 300).Select(i => (byte)(i * 7)).ToArray();
             Drop(image);
             var blocks = new List<int>();
+            var progressThreads = new List<Thread>();
+            Get<Button>(up, "btnProgress").TextChanged += (s, e) => progressThreads.Add(Thread.CurrentThread);
 
             Click(up, "btnUpgrade_Click");
             Pump(() =>
@@ -257,6 +276,37 @@ namespace SyneTia.Tests
             Assert.Contains(log, l => l.EndsWith("ReSend addr = 0x8022000"));
             Assert.EndsWith("升级成功...", log.Last());
             Assert.Equal("100%", Get<Button>(up, "btnProgress").Text);
+            Assert.All(progressThreads, t => Assert.Same(Thread.CurrentThread, t)); // the worker leaves the button to the UI thread
+        }
+
+        [Fact]
+        public void UpgradeSerial_ClickedAgainWhileABlockIsOnItsWay_RunsOneUpgradeOnly()
+        {
+            vmStaticData.vmCommType = vmStaticData.eCommType.E_COMM_SERIAL;
+            Drop(new byte[100]);
+            var blocks = new List<int>();
+            int finishes = 0;
+            Func<bool> board = () =>
+            {
+                byte[] f = NextFrame();
+                if (f.Length > 0 && f[1] == 0x10)
+                {
+                    if (f[3] == 0x02) blocks.Add(f[6] << 24 | f[7] << 16 | f[8] << 8 | f[9]);
+                    if (f[3] == 0x03) finishes++;
+                    comm.ProcessRcvMsg(0, Crc(0x51, 0x10, f[2], f[3], 0xAA, 0));
+                }
+                return false;
+            };
+
+            Click(up, "btnUpgrade_Click");
+            Pump(() => board() || blocks.Count == 1);
+            blocks.Clear();
+            Click(up, "btnUpgrade_Click"); // the first worker is in its 400 ms pause after block 0
+            Pump(board, 2500);
+
+            Assert.Equal(new[] { 0 }, blocks);
+            Assert.Equal(1, finishes);
+            Assert.Equal(0, vmStaticData.vmUpgradeStep);
         }
 
         [Fact]
@@ -289,6 +339,20 @@ namespace SyneTia.Tests
             Assert.Equal(image.Concat(new byte[212]), data);
             Assert.EndsWith("升级成功...", Log.Items.Cast<string>().Last());
             Assert.Equal("100%", Get<Button>(up, "btnProgress").Text);
+        }
+
+        [Fact]
+        public void UpgradeSerial_RequestCarriesTheWholeSumOfALargeImage()
+        {
+            vmStaticData.vmCommType = vmStaticData.eCommType.E_COMM_SERIAL;
+            Drop(Enumerable.Repeat((byte)1, 0x1000000).ToArray()); // large enough that adding up its sum takes a while
+            byte[] f = null;
+
+            Click(up, "btnUpgrade_Click");
+
+            Assert.True(Pump(() => (f = NextFrame()).Length > 0));
+            Assert.Equal(new byte[] { 0x0F, 0x01 }, f.Skip(2).Take(2));
+            Assert.Equal(0x1000000, f[6] << 24 | f[7] << 16 | f[8] << 8 | f[9]);
         }
 
         [Fact]

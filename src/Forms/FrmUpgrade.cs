@@ -48,6 +48,10 @@ namespace SyneTia.Forms
         /// KB image of 0xFF bytes sums to 102400 * 255 = 26112000, which still fits in an int.
         /// </summary>
         private int binXorSum = 0; //文件xor校验和
+        /// <summary>
+        /// The running upgrade thread; a thread that is no longer this one leaves its loop.
+        /// </summary>
+        private Thread upgradeThread; //升级线程
 
         /// <summary>
         /// One pass of the CAN state machine, called repeatedly by UpgradeThread. Steps 2 and 5 do
@@ -167,9 +171,9 @@ namespace SyneTia.Forms
         public FrmUpgrade()
         {
             InitializeComponent();
-            // The upgrade loop runs on a worker thread and writes to listBoxUpgrade and
-            // btnProgress directly. This line turns off the cross-thread check for all controls in
-            // the process, not only this form.
+            // The upgrade loop runs on a worker thread and hands its writes to listBoxUpgrade and
+            // btnProgress to the UI thread with BeginInvoke. This line turns off the cross-thread
+            // check for all controls in the process, not only this form.
             Control.CheckForIllegalCrossThreadCalls = false; //取消跨线程检测
         }
         public void SetFatherFrm(FrmMain frmMain)
@@ -200,9 +204,9 @@ namespace SyneTia.Forms
         }
         /// <summary>
         /// Chooses the version offset and target area from the image size. The checks go from
-        /// largest to smallest, so the first size that fits wins. Example: a 40 KB image (0xA000)
-        /// skips the first check and passes the second, so the version is read at 0xC000. That
-        /// offset is past the end of the file, and the read throws.
+        /// largest to smallest, so the first size that fits wins; each one only admits images that
+        /// hold its 16 version bytes. Example: a 40 KB image (0xA000) is too short for the version
+        /// at 0xC000, so it passes the third check and the version is read at 0x4000.
         /// </summary>
         private byte[] GetSwVersionByBin()
         {
@@ -219,7 +223,7 @@ namespace SyneTia.Forms
                 BIN_OFFSET_ADDR = 0x08022000;
                 listBoxUpgrade.Items.Add("[" + DateTime.Now.ToString() + ": IAP" + "]" + "  " + Encoding.ASCII.GetString(version));
             }
-            else if (binBytes.Length > 0x8000) //大于32kb master 2 slave
+            else if (binBytes.Length >= 0xC010) //大于48kb master 2 slave
             {
                 for (int i = 0; i < 16; i++)
                 {
@@ -229,10 +233,10 @@ namespace SyneTia.Forms
                 BIN_OFFSET_ADDR = 0x08021000;
                 listBoxUpgrade.Items.Add("[" + DateTime.Now.ToString() + ": IAP" + "]" + "  " + Encoding.ASCII.GetString(version));
             }
-            else if (binBytes.Length > 0x4000) // v1.0.2.6以上版本为16kb，之前版本为15.875 kb master 1  
+            else if (binBytes.Length >= 0x4010) // v1.0.2.6以上版本为16kb，之前版本为15.875 kb master 1  
             {
-                // For images just over 16 KB (0x4000 < size), bytes 0x4000..0x400F must exist. A
-                // file of 0x4001..0x400F bytes makes this loop throw.
+                // Bytes 0x4000..0x400F must exist, so images of 0x4001..0x400F bytes go on to the
+                // invalid branch below.
                 for (int i = 0; i < 16; i++)
                 {
                     version[i] = binBytes[0x4000 + i]; //version address 
@@ -243,9 +247,9 @@ namespace SyneTia.Forms
             }
             else
             {
-                // Images of 16 KB or less are reported invalid but still get an ASCII "0000..."
-                // version. BIN_OFFSET_ADDR and the delay flag keep their values from the previous
-                // file.
+                // Images shorter than 0x4010 bytes are reported invalid but still get an ASCII
+                // "0000..." version. BIN_OFFSET_ADDR and the delay flag keep their values from the
+                // previous file.
                 for (int i = 0; i < 16; i++)
                 {
                     version[i] = (Byte)'0'; //version address, keep this
@@ -339,7 +343,7 @@ namespace SyneTia.Forms
                 buff[6] = binSwVersion[2];
                 buff[7] = binSwVersion[3];
                 canObj.AddBytesToEventSendBuf(canId, 8, buff);
-                listBoxUpgrade.Items.Add("[" + DateTime.Now.ToString() + ": IAP" + "->" + "BMS]" + "  " + UPGRADE_REQUEST);
+                BeginInvoke((MethodInvoker)delegate { listBoxUpgrade.Items.Add("[" + DateTime.Now.ToString() + ": IAP" + "->" + "BMS]" + "  " + UPGRADE_REQUEST); });
             }
         }
 
@@ -397,7 +401,7 @@ namespace SyneTia.Forms
             // This is the offset inside the image, not a flash address. The board applies its own
             // base.
             uint startAddr = (uint)(binFileCurLine * 256);
-            bool isDone = false;
+            bool isDone = startAddr + 256 >= binBytes.Length;
             uint canId;
             Comm.CanComm canObj = new Comm.CanComm();
             // A block is only queued once the CAN send queue is empty. Otherwise this pass does
@@ -447,13 +451,12 @@ namespace SyneTia.Forms
                 canObj.AddBytesToEventSendBuf(canId, 8, eventBuf);
                 Thread.Sleep(40);
 
-                // isDone is only set when the block runs past the image end. If the image is an
-                // exact multiple of 256 bytes, one more all-zero block is sent before moving on to
-                // finish.
+                // isDone is set when the block reaches the image end, so an image that is an exact
+                // multiple of 256 bytes also ends with its own last block.
                 if (isDone) //结束发送
                 {
                     Thread.Sleep(1000);
-                    btnProgress.Text = "100%";
+                    BeginInvoke((MethodInvoker)delegate { btnProgress.Text = "100%"; });
                     vmStaticData.vmUpgradeStep = 4;
                     binReSendCnt = 0;
                 }
@@ -461,7 +464,7 @@ namespace SyneTia.Forms
                 {
                     // For example, after 25 of 200 blocks this shows 25 * 100 / 200 = "12.5%".
                     double lineNum = binFileCurLine * 100;
-                    btnProgress.Text = (lineNum / binFileLine).ToString("f1") + "%";
+                    BeginInvoke((MethodInvoker)delegate { btnProgress.Text = (lineNum / binFileLine).ToString("f1") + "%"; });
                 }
             }
         }
@@ -530,7 +533,7 @@ namespace SyneTia.Forms
             else { vmStaticData.RemarkEventResult(eventId, 0, 2000); }
             {
                 canObj.AddBytesToEventSendBuf(canId, 8, buff);
-                listBoxUpgrade.Items.Add("[" + DateTime.Now.ToString() + ": " + "IAP" + "->" + "BMS" + "]" + "  " + UPGRADE_FINISH);
+                BeginInvoke((MethodInvoker)delegate { listBoxUpgrade.Items.Add("[" + DateTime.Now.ToString() + ": " + "IAP" + "->" + "BMS" + "]" + "  " + UPGRADE_FINISH); });
                 vmStaticData.vmUpgradeStep = 5;
             }
         }
@@ -619,14 +622,14 @@ namespace SyneTia.Forms
             if (BIN_OFFSET_ADDR == 0x08021000) //最老版本从机烧在0x08021000
             {
                 regValue[0] = 0x0101; //发送slave version
-                listBoxUpgrade.Items.Add("[" + DateTime.Now.ToString() + ": " + "IAP" + "->" + "BMS" + "]" + "  DORNEVEL_SLAVE");
+                BeginInvoke((MethodInvoker)delegate { listBoxUpgrade.Items.Add("[" + DateTime.Now.ToString() + ": " + "IAP" + "->" + "BMS" + "]" + "  DORNEVEL_SLAVE"); });
                 RequestEventSend(Comm.ModbusRtu.MODBUS_REG.E_MODBUS_REG_UPGRADE_QUERY, regValue, 1);
                 vmStaticData.vmUpgradeStep = 2; //stay
                 UartUpgradeStep1_Request();
             }
             else //iap code master
             {
-                listBoxUpgrade.Items.Add("[" + DateTime.Now.ToString() + ": " + "IAP" + "->" + "BMS" + "]" + "  DORNEVEL_MASTER");
+                BeginInvoke((MethodInvoker)delegate { listBoxUpgrade.Items.Add("[" + DateTime.Now.ToString() + ": " + "IAP" + "->" + "BMS" + "]" + "  DORNEVEL_MASTER"); });
                 vmStaticData.vmUpgradeStep = 3;
             }
         }
@@ -665,7 +668,7 @@ namespace SyneTia.Forms
             regValue[2] = vmUtility.ConvertUint16(binSwVersion, 0);
             regValue[3] = vmUtility.ConvertUint16(binSwVersion, 2);
             RequestEventSend(Comm.ModbusRtu.MODBUS_REG.E_MODBUS_REG_UPGRADE_REQUEST, regValue, 4);
-            listBoxUpgrade.Items.Add("[" + DateTime.Now.ToString() + ": " + "IAP" + "->" + "BMS" + "]" + "  " + UPGRADE_REQUEST);
+            BeginInvoke((MethodInvoker)delegate { listBoxUpgrade.Items.Add("[" + DateTime.Now.ToString() + ": " + "IAP" + "->" + "BMS" + "]" + "  " + UPGRADE_REQUEST); });
             vmStaticData.vmUpgradeStep = 4;
         }
         public void UartUpgradeStep1_WaitRequest(int result)
@@ -750,19 +753,19 @@ namespace SyneTia.Forms
             // 400 ms per block paces the link. A 100 KB image (400 blocks) therefore takes at
             // least 160 s.
             Thread.Sleep(400);
-            // Unlike the CAN path, this ends after exactly binFileLine blocks, with no extra zero
+            // Like the CAN path, this ends after exactly binFileLine blocks, with no extra zero
             // block.
             if (binFileCurLine >= binFileLine) //完成
             {
                 Thread.Sleep(500);
-                btnProgress.Text = "100%";
+                BeginInvoke((MethodInvoker)delegate { btnProgress.Text = "100%"; });
                 vmStaticData.vmUpgradeStep = 6;
                 binReSendCnt = 0;
             }
             else
             {
                 double lineNum = binFileCurLine * 100;
-                btnProgress.Text = (lineNum / binFileLine).ToString("f1") + "%";
+                BeginInvoke((MethodInvoker)delegate { btnProgress.Text = (lineNum / binFileLine).ToString("f1") + "%"; });
             }
         }
 
@@ -798,7 +801,7 @@ namespace SyneTia.Forms
         {
             ushort[] regValue = new ushort[1];
             RequestEventSend(Comm.ModbusRtu.MODBUS_REG.E_MODBUS_REG_UPGRADE_FINISH, regValue, 1);
-            listBoxUpgrade.Items.Add("[" + DateTime.Now.ToString() + ": IAP->BMS]  " + UPGRADE_FINISH);
+            BeginInvoke((MethodInvoker)delegate { listBoxUpgrade.Items.Add("[" + DateTime.Now.ToString() + ": IAP->BMS]  " + UPGRADE_FINISH); });
             vmStaticData.vmUpgradeStep = 7;
         }
         /// <summary>
@@ -843,7 +846,7 @@ namespace SyneTia.Forms
 
         public void UpgradeThread()
         {
-            while (vmStaticData.vmUpgradeStep != 0)
+            while (vmStaticData.vmUpgradeStep != 0 && upgradeThread == Thread.CurrentThread)
             {
                 if (vmStaticData.CheckPortCan() == true)
                 {
@@ -859,7 +862,7 @@ namespace SyneTia.Forms
                 else
                 {
                     vmStaticData.vmUpgradeStep = 0;
-                    listBoxUpgrade.Items.Add("[" + DateTime.Now.ToString() + ": " + "IAP" + "]" + "  " + COMM_CLOSED);
+                    BeginInvoke((MethodInvoker)delegate { listBoxUpgrade.Items.Add("[" + DateTime.Now.ToString() + ": " + "IAP" + "]" + "  " + COMM_CLOSED); });
 
                 }
                 Thread.Sleep(0);
@@ -897,17 +900,18 @@ namespace SyneTia.Forms
                 {
                     binFileCurLine = 0;
                     vmStaticData.vmUpgradeStep = 0;
-                    // Gives a running upgrade thread time to see step 0 and exit before the new
-                    // thread starts.
-                    Thread.Sleep(100); //等待线程结束
-                    vmStaticData.vmUpgradeStep = 1;
-                    Thread thread = new Thread(UpgradeThread);
-                    thread.Priority = ThreadPriority.AboveNormal;
-                    thread.Start();
-                    // Runs after the thread has started, so the worker may already read binXorSum
-                    // and BIN_OFFSET_ADDR before they are recomputed. The values are the same
-                    // unless the file changed.
+                    // A running upgrade thread is told to leave its loop, even if it sets the step
+                    // again after a sleep, and is waited for before the new thread starts.
+                    Thread thread = upgradeThread;
+                    upgradeThread = null;
+                    if (thread != null) { thread.Join(); } //等待线程结束
+                    // Runs before the thread starts, so the worker reads the finished binXorSum
+                    // and BIN_OFFSET_ADDR.
                     FillRichText();
+                    vmStaticData.vmUpgradeStep = 1;
+                    upgradeThread = new Thread(UpgradeThread);
+                    upgradeThread.Priority = ThreadPriority.AboveNormal;
+                    upgradeThread.Start();
                     listBoxUpgrade.Items.Add("[" + DateTime.Now.ToString() + ": " + "IAP" + "]" + " " + UPGRADE_START);
                     binReSendCnt = 0;
                 }
@@ -929,8 +933,7 @@ namespace SyneTia.Forms
                 return;
             }
 
-            // Every item is measured from the last item's text, not from e.Index.
-            string text = Convert.ToString(listBoxUpgrade.Items[listBoxUpgrade.Items.Count - 1]);
+            string text = Convert.ToString(listBoxUpgrade.Items[e.Index]);
             Size size = TextRenderer.MeasureText(text, listBoxUpgrade.Font, listBoxUpgrade.Size, TextFormatFlags.WordBreak);
 
             e.ItemWidth = size.Width;
@@ -957,8 +960,7 @@ namespace SyneTia.Forms
             Graphics g = e.Graphics;
             Rectangle r = e.Bounds;
             Rectangle listBoxBounds = new Rectangle(r.X, r.Y + ITEM_PADDING, r.Width, r.Height);
-            // Every row draws the last item's text, so all rows show the newest message.
-            string text = Convert.ToString(listBoxUpgrade.Items[listBoxUpgrade.Items.Count - 1]);
+            string text = Convert.ToString(listBoxUpgrade.Items[e.Index]);
             TextRenderer.DrawText(g, text, e.Font, listBoxBounds, e.ForeColor, TextFormatFlags.WordBreak);
             g.DrawRectangle(Pens.Blue, r);
         }
@@ -986,8 +988,8 @@ namespace SyneTia.Forms
                 {
                     try
                     {
-                        binFilePath = filePath;
                         binBytes = File.ReadAllBytes(filePath);
+                        binFilePath = filePath;
                         binFileLine = (int)(Math.Ceiling((double)binBytes.Length / 1 / 256));
                         FillRichText();
                     }
