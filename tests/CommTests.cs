@@ -1,10 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.IO.Ports;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Collections.Generic;
 using System.Reflection;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
@@ -63,37 +63,25 @@ namespace SyneTia.Tests
             return (FrmCommSet)commSetField.GetValue(null);
         }
 
-        [Fact]
-        public void OpenCan_PcanUsb_ShowsTheBoardsReadings_AndClosingShowsNotConnected()
+        /// <summary>The comm window's CAN page with the device type at that index (4: PCAN-USB), open pressed.</summary>
+        FrmCommSet OpenCan(int deviceType)
         {
-            // The test is the board at the other end of the PCAN-Basic stand-in's link.
+            FrmCommSet window = CommWindow();
+            Get<TabControl>(window, "tabControlCommSet").SelectedIndex = 1;
+            Get<ComboBox>(window, "cbDevType").SelectedIndex = deviceType;
+            Get<Button>(window, "btn_openCan").PerformClick();
+            return window;
+        }
+
+        /// <summary>Runs the test as the board at the other end of the PCAN-Basic stand-in's link.</summary>
+        static void WithBoard(Action<UdpClient> test)
+        {
             using (UdpClient board = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
             {
                 Environment.SetEnvironmentVariable("SIMBOARD_CAN", "127.0.0.1:" + ((IPEndPoint)board.Client.LocalEndPoint).Port);
                 try
                 {
-                    FrmCommSet window = CommWindow();
-                    Get<TabControl>(window, "tabControlCommSet").SelectedIndex = 1;
-                    Get<ComboBox>(window, "cbDevType").SelectedIndex = 4; // PCAN-USB
-                    Button open = Get<Button>(window, "btn_openCan");
-                    open.PerformClick();
-
-                    // The program's first frame (its poll) tells the board where to answer.
-                    Assert.True(Pump(() => board.Available > 0, 4000));
-                    IPEndPoint program = null;
-                    board.Receive(ref program);
-                    // From board 1: 0x0402 (53.2 V, +15.0 A, SOC 87.5 %), then 0x0400 (cells 1-3), which redraws the gauges.
-                    board.Send(new byte[] { 0x04, 0x02, 0x80, 0x01, 8, 0x02, 0x14, 0x75, 0xC6, 0x03, 0x6B, 9, 0 }, 13, program);
-                    board.Send(new byte[] { 0x04, 0x00, 0x80, 0x01, 8, 1, 0x0C, 0xE4, 0x0C, 0xEE, 0x0C, 0xF8, 0 }, 13, program);
-                    Assert.True(Pump(() => Get<UCMetor>(live, "ucMetorSoc").Value == 87.5m));
-                    Assert.Equal("CAN", Status);
-                    Assert.Equal(53.2m, Get<UCMetor>(live, "ucMetorSumV").Value);
-
-                    Get<ToolStripMenuItem>(main, "menuCommSet").PerformClick(); // the window hid once the link was open
-                    open.PerformClick();
-
-                    Assert.Equal(vmStaticData.eCommType.E_COMM_NONE, vmStaticData.vmCommType);
-                    Assert.True(Pump(() => Status == "未连接"));
+                    test(board);
                 }
                 finally
                 {
@@ -103,13 +91,35 @@ namespace SyneTia.Tests
         }
 
         [Fact]
+        public void OpenCan_PcanUsb_ShowsTheBoardsReadings_AndClosingShowsNotConnected()
+        {
+            WithBoard(board =>
+            {
+                Button open = Get<Button>(OpenCan(4), "btn_openCan");
+
+                // The program's first frame (its poll) tells the board where to answer.
+                Assert.True(Pump(() => board.Available > 0, 4000));
+                IPEndPoint program = null;
+                board.Receive(ref program);
+                // From board 1: 0x0402 (53.2 V, +15.0 A, SOC 87.5 %), then 0x0400 (cells 1-3), which redraws the gauges.
+                board.Send(new byte[] { 0x04, 0x02, 0x80, 0x01, 8, 0x02, 0x14, 0x75, 0xC6, 0x03, 0x6B, 9, 0 }, 13, program);
+                board.Send(new byte[] { 0x04, 0x00, 0x80, 0x01, 8, 1, 0x0C, 0xE4, 0x0C, 0xEE, 0x0C, 0xF8, 0 }, 13, program);
+                Assert.True(Pump(() => Get<UCMetor>(live, "ucMetorSoc").Value == 87.5m));
+                Assert.Equal("CAN", Status);
+                Assert.Equal(53.2m, Get<UCMetor>(live, "ucMetorSumV").Value);
+
+                Get<ToolStripMenuItem>(main, "menuCommSet").PerformClick(); // the window hid once the link was open
+                open.PerformClick();
+
+                Assert.Equal(vmStaticData.eCommType.E_COMM_NONE, vmStaticData.vmCommType);
+                Assert.True(Pump(() => Status == "未连接"));
+            });
+        }
+
+        [Fact]
         public void OpenCan_UsbCanWithoutItsDriverLibrary_LeavesTheLinkClosedAndShowsTheTip()
         {
-            FrmCommSet window = CommWindow();
-            Get<TabControl>(window, "tabControlCommSet").SelectedIndex = 1;
-            Get<ComboBox>(window, "cbDevType").SelectedIndex = 0; // USBCAN-I, through Controlcan.dll, which is not beside the tests
-
-            Get<Button>(window, "btn_openCan").PerformClick();
+            FrmCommSet window = OpenCan(0); // USBCAN-I, through Controlcan.dll, which is not beside the tests
 
             Assert.Equal(vmStaticData.eCommType.E_COMM_NONE, vmStaticData.vmCommType);
             Assert.True(Get<Label>(window, "labelCanTip").Visible);
@@ -118,31 +128,19 @@ namespace SyneTia.Tests
         [Fact]
         public void OpenSerialButton_WithCanOpen_ClosesTheCanLink()
         {
-            using (UdpClient board = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            WithBoard(board =>
             {
-                Environment.SetEnvironmentVariable("SIMBOARD_CAN", "127.0.0.1:" + ((IPEndPoint)board.Client.LocalEndPoint).Port);
-                try
-                {
-                    FrmCommSet window = CommWindow();
-                    TabControl tabs = Get<TabControl>(window, "tabControlCommSet");
-                    tabs.SelectedIndex = 1;
-                    Get<ComboBox>(window, "cbDevType").SelectedIndex = 4; // PCAN-USB
-                    Get<Button>(window, "btn_openCan").PerformClick();
-                    Assert.Equal(vmStaticData.eCommType.E_COMM_CAN, vmStaticData.vmCommType);
+                FrmCommSet window = OpenCan(4);
+                Assert.Equal(vmStaticData.eCommType.E_COMM_CAN, vmStaticData.vmCommType);
 
-                    Get<ToolStripMenuItem>(main, "menuCommSet").PerformClick();
-                    tabs.SelectedIndex = 0; // the CAN page and its button are hidden now
-                    Button open = Get<Button>(window, "btnOpen");
-                    open.Enabled = true; // as while ports are listed
-                    open.PerformClick();
+                Get<ToolStripMenuItem>(main, "menuCommSet").PerformClick();
+                Get<TabControl>(window, "tabControlCommSet").SelectedIndex = 0; // the CAN page and its button are hidden now
+                Button open = Get<Button>(window, "btnOpen");
+                open.Enabled = true; // as while ports are listed
+                open.PerformClick();
 
-                    Assert.Equal(vmStaticData.eCommType.E_COMM_NONE, vmStaticData.vmCommType);
-                }
-                finally
-                {
-                    Environment.SetEnvironmentVariable("SIMBOARD_CAN", null);
-                }
-            }
+                Assert.Equal(vmStaticData.eCommType.E_COMM_NONE, vmStaticData.vmCommType);
+            });
         }
 
         [Fact]
