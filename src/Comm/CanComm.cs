@@ -57,7 +57,6 @@ namespace SyneTia.Comm
                     data[i] = CanSendQueue[CanSendQueueRd].Data[i];
                 }
 
-                Data = data;
                 // Rd advances only after the copy, so the slot stays intact while it is read; the
                 // stale frame is left in place and overwritten later.
                 CanSendQueueRd = (CanSendQueueRd + 1) % 100;
@@ -96,7 +95,6 @@ namespace SyneTia.Comm
                         data[i] = CanReceiveQueue[0].Data[i];
                     }
 
-                    Data = data;
                     CanReceiveQueue.RemoveAt(0);
                     bResult = true;
                 }

@@ -2,7 +2,7 @@ namespace SyneTia.Comm
 {
     public class CanDevManager
     {
-        private const uint PCAN_USBPRO_CHANNEL = 1;
+        private const uint PCAN_DEV_TYPE = 1;
 
         /// <summary>
         /// Nonzero in a field marks that channel (0 or 1) of one device as open.
@@ -96,7 +96,7 @@ namespace SyneTia.Comm
                     return false;
                 }
             }
-            else if (canDevType == PCAN_USBPRO_CHANNEL)
+            else if (canDevType == PCAN_DEV_TYPE)
             {
                 if (canDevId > 2)
                 {
@@ -240,7 +240,7 @@ namespace SyneTia.Comm
                     }
                 }
             }
-            else if (canDevType == PCAN_USBPRO_CHANNEL)
+            else if (canDevType == PCAN_DEV_TYPE)
             {
                 if (canIndex == 0)
                 {
@@ -325,7 +325,7 @@ namespace SyneTia.Comm
                     can_Dev_can_2e[canDevId].canIndex_1 = u32Val;
                 }
             }
-            else if (canDevType == PCAN_USBPRO_CHANNEL)
+            else if (canDevType == PCAN_DEV_TYPE)
             {
                 if (canDevId > 2)
                 {

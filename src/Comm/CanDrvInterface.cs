@@ -243,10 +243,10 @@ namespace SyneTia.Comm
         public bool OpenPCan(uint devtype, uint devind, uint canind, uint baudrate)
         {
             // Handle is 81 plus two per device plus the channel, e.g. device 1 channel 0 gives 83.
-            m_PcanHandle = (TPCANHandle)(((uint)81) + (devind * 2) + canind);
-            TPCANStatus status = (TPCANStatus)PCANBasic.Initialize(m_PcanHandle, m_PcanBaudrate, TPCANType.PCAN_TYPE_ISA, 0x100, 3);
+            m_PcanHandle = (TPCANHandle)(81 + devind * 2 + canind);
+            TPCANStatus status = PCANBasic.Initialize(m_PcanHandle, m_PcanBaudrate, TPCANType.PCAN_TYPE_ISA, 0x100, 3);
             // Any nonzero PCAN status fails the open, and the device fields are left unchanged.
-            if (status != 0)
+            if (status != TPCANStatus.PCAN_ERROR_OK)
             {
                 return false;
             }
@@ -273,10 +273,6 @@ namespace SyneTia.Comm
                     {
                         VCI_ResetCAN(devtype, devind, canind);
                         return false;
-                    }
-                    else
-                    {
-                        bRet = true;
                     }
                 }
                 catch (Exception ex)
@@ -391,33 +387,33 @@ namespace SyneTia.Comm
 
         TPCANStatus PcanDataSend(CANMSG canmsg)
         {
-            TPCANMsg TPCMMsg = new TPCANMsg
+            TPCANMsg pcanMsg = new TPCANMsg
             {
                 DATA = new byte[8],
             };
 
-            TPCMMsg.ID = canmsg.MsgID;
+            pcanMsg.ID = canmsg.MsgID;
             // Every frame goes out as an extended-ID frame with 8 bytes, whatever canmsg.DataLen
             // says.
-            TPCMMsg.LEN = 8;
-            TPCMMsg.MSGTYPE = TPCANMessageType.PCAN_MESSAGE_EXTENDED;
+            pcanMsg.LEN = 8;
+            pcanMsg.MSGTYPE = TPCANMessageType.PCAN_MESSAGE_EXTENDED;
             for (int j = 0; j < canmsg.DataLen; j++)
             {
-                TPCMMsg.DATA[j] = canmsg.Data[j];
+                pcanMsg.DATA[j] = canmsg.Data[j];
             }
 
-            return (TPCANStatus)PCANBasic.Write(m_PcanHandle, ref TPCMMsg);
+            return PCANBasic.Write(m_PcanHandle, ref pcanMsg);
         }
 
         bool PcanDataReceive()
         {
             bool bResult = false;
-            TPCANMsg TPCMMsg;
+            TPCANMsg pcanMsg;
             TPCANTimestamp CANTimeStamp;
 
-            TPCANStatus status = (TPCANStatus)PCANBasic.Read(m_PcanHandle, out TPCMMsg, out CANTimeStamp);
+            TPCANStatus status = PCANBasic.Read(m_PcanHandle, out pcanMsg, out CANTimeStamp);
             // Only an illegal-operation status counts as a failed read; any status other than an
-            // empty queue enqueues TPCMMsg.
+            // empty queue enqueues pcanMsg.
             if (status == TPCANStatus.PCAN_ERROR_ILLOPERATION)
             {
                 bResult = false;
@@ -428,7 +424,7 @@ namespace SyneTia.Comm
                 {
                     // Adds to the list directly, bypassing the 20-frame cap in
                     // AddBytesToEventReceiveBuf.
-                    CanComm.CanReceiveQueue.Add(new CanComm.CanFrame(TPCMMsg.ID, TPCMMsg.LEN, TPCMMsg.DATA));
+                    CanComm.CanReceiveQueue.Add(new CanComm.CanFrame(pcanMsg.ID, pcanMsg.LEN, pcanMsg.DATA));
                     bResult = true;
                 }
             }
@@ -456,12 +452,12 @@ namespace SyneTia.Comm
 
                 if (canmsg.Data is null)
                 {
-                    Console.WriteLine(DateTime.Now.TimeOfDay.ToString() + " CAN Send ---- Id: " + (Convert.ToString((long)canmsg.MsgID, 16)) + " ,Data: null");
+                    Console.WriteLine(DateTime.Now.TimeOfDay.ToString() + " CAN Send ---- Id: " + Convert.ToString(canmsg.MsgID, 16) + " ,Data: null");
                 }
                 else
                 {
                     str = BitConverter.ToString(canmsg.Data);
-                    Console.WriteLine(DateTime.Now.TimeOfDay.ToString() + " CAN Send ---- Id: " + Convert.ToString((long)canmsg.MsgID, 16) + " ,Data: " + str);
+                    Console.WriteLine(DateTime.Now.TimeOfDay.ToString() + " CAN Send ---- Id: " + Convert.ToString(canmsg.MsgID, 16) + " ,Data: " + str);
                 }
 
                 if (this.canBoxSeclectType == 1) // pcan

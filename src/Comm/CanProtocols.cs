@@ -202,7 +202,7 @@ namespace SyneTia.Comm
                     // The 0x17xx replies share low bytes with the 0x16xx table, for example 0x1700
                     // and 0x1600 both arrive as data ID 0x00. That is why they get their own
                     // parser.
-                    retTmp = ParseEventMsg_2(dataId, DataLen, data);
+                    retTmp = ParseEventMsg_0x17(dataId, DataLen, data);
                 }
                 else if (sendAddress == 0x00)
                 {
@@ -256,7 +256,7 @@ namespace SyneTia.Comm
             return retTmp;
         }
 
-        private int[] ParseEventMsg_2(byte DataId, byte DataLen, byte[] Data)
+        private int[] ParseEventMsg_0x17(byte DataId, byte DataLen, byte[] Data)
         {
             // A SET reply puts the device's status byte in slot 1. A GET reply stores its value in
             // shared state and leaves slot 1 at 0.
@@ -911,16 +911,16 @@ namespace SyneTia.Comm
         private void ParsePeriodMsg_0x403(byte[] data)
         {
             byte[] temp = new byte[2] { data[1], data[0] };
-            vmStaticData.vmBatPower = (UInt16)BitConverter.ToUInt16(temp, 0);
+            vmStaticData.vmBatPower = BitConverter.ToUInt16(temp, 0);
 
             temp[0] = data[3];
             temp[1] = data[2];
-            vmStaticData.vmBatEnergy = (UInt16)BitConverter.ToUInt16(temp, 0);
+            vmStaticData.vmBatEnergy = BitConverter.ToUInt16(temp, 0);
 
             vmStaticData.vmMosTemp = data[4] - 40;
             vmStaticData.vmAmbientTemp = data[5] - 40;
             vmStaticData.vmHeatTemp = data[6] - 40;
-            vmStaticData.vmHeatCur = (double)(data[7]) / 10.0;
+            vmStaticData.vmHeatCur = data[7] / 10.0;
         }
 
 
@@ -1141,7 +1141,6 @@ namespace SyneTia.Comm
 
         private void ParseEventMsg_0x1607(byte[] data)
         {
-            byte[] temp = new byte[2];
             // The value is a 32-bit count in 1/1000 units. 50000 gives 50.0.
             vmStaticData.vmNvmBatRatedCap = (float)(vmUtility.ConvertUint32(data, 0)) / 1000;
         }
@@ -1151,7 +1150,6 @@ namespace SyneTia.Comm
         }
         private void ParseEventMsg_0x1609(byte[] data)
         {
-            byte[] temp = new byte[2];
             vmStaticData.vmNvmBatActCap = (float)(vmUtility.ConvertUint32(data, 0)) / 1000;
         }
         private int ParseEventMsg_0x160A(byte[] data)
@@ -1165,15 +1163,15 @@ namespace SyneTia.Comm
         /// </summary>
         private void ParseEventMsg_0x160B(byte[] data)
         {
-            byte[] temp1 = new byte[2];
-            byte[] temp2 = new byte[2];
-            temp2[0] = data[3];
-            temp2[1] = data[2];
-            UInt16 l = BitConverter.ToUInt16(temp2, 0);
+            byte[] hiBytes = new byte[2];
+            byte[] loBytes = new byte[2];
+            loBytes[0] = data[3];
+            loBytes[1] = data[2];
+            UInt16 l = BitConverter.ToUInt16(loBytes, 0);
 
-            temp1[0] = data[1];
-            temp1[1] = data[0];
-            UInt16 h = BitConverter.ToUInt16(temp1, 0);
+            hiBytes[0] = data[1];
+            hiBytes[1] = data[0];
+            UInt16 h = BitConverter.ToUInt16(hiBytes, 0);
 
             // h=1 and l=0x86A0 give 100000, and 100000/1000 = 100; 100500 gives 100.5.
             vmStaticData.vmNvmBatChgTotolCap = (UInt32)(l + h * 65536) / 1000.0;
@@ -1190,15 +1188,15 @@ namespace SyneTia.Comm
         /// </summary>
         private void ParseEventMsg_0x160D(byte[] data)
         {
-            byte[] temp1 = new byte[2];
-            byte[] temp2 = new byte[2];
-            temp2[0] = data[3];
-            temp2[1] = data[2];
-            UInt16 l = BitConverter.ToUInt16(temp2, 0);
+            byte[] hiBytes = new byte[2];
+            byte[] loBytes = new byte[2];
+            loBytes[0] = data[3];
+            loBytes[1] = data[2];
+            UInt16 l = BitConverter.ToUInt16(loBytes, 0);
 
-            temp1[0] = data[1];
-            temp1[1] = data[0];
-            UInt16 h = BitConverter.ToUInt16(temp1, 0);
+            hiBytes[0] = data[1];
+            hiBytes[1] = data[0];
+            UInt16 h = BitConverter.ToUInt16(hiBytes, 0);
 
             vmStaticData.vmNvmBatDsgTotolCap = (UInt32)(l + h * 65536) / 1000.0;
             
@@ -1260,7 +1258,7 @@ namespace SyneTia.Comm
         {
             byte[] temp = new byte[2] { data[1], data[0] };
             // The raw word is in tens of units. 36 gives 360.
-            vmStaticData.vmNvmBatSleepTime = (int)BitConverter.ToUInt16(temp, 0) * 10;
+            vmStaticData.vmNvmBatSleepTime = BitConverter.ToUInt16(temp, 0) * 10;
         }
 
         private int ParseEventMsg_0x1618(byte[] data)
@@ -1373,8 +1371,8 @@ namespace SyneTia.Comm
         }
 
         /// <summary>
-        /// The software version takes pages 1..4 of 7 bytes. Writes stop at index 32, so page 4
-        /// stores only 4 of its 7 bytes.
+        /// The software version takes pages 1..4 of 7 bytes. Pages 1..4 fill indexes 0..27, so the
+        /// guard on idx below 32 never cuts a page short.
         /// </summary>
         private void ParseEventMsg_0x1630(byte[] data)
         {

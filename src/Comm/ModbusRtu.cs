@@ -256,14 +256,14 @@ namespace SyneTia.Comm
                     crc = (crc & 1) != 0 ? (ushort)((crc >> 1) ^ poly) : (ushort)(crc >> 1);
                 }
             }
-            List<byte> al_15_27 = new List<byte>();
-            al_15_27.AddRange(value);
+            List<byte> frame = new List<byte>();
+            frame.AddRange(value);
             // The CRC is appended low byte first as Modbus RTU requires; GetBytes is little-endian
             // on the x86/x64 platforms this targets.
-            al_15_27.Add(BitConverter.GetBytes(crc)[0]);
-            al_15_27.Add(BitConverter.GetBytes(crc)[1]);
+            frame.Add(BitConverter.GetBytes(crc)[0]);
+            frame.Add(BitConverter.GetBytes(crc)[1]);
 
-            return al_15_27;
+            return frame;
         }
 
         public List<byte> GetModbusReadCommand(byte deviceAddr, ushort startAddr, ushort len, byte funcCode = 0x03)
@@ -324,7 +324,7 @@ namespace SyneTia.Comm
 
         public void ModbusSendInit()
         {
-            List<byte> data = new List<byte>();
+            List<byte> data;
 
             curPeriodSendPointer = 0;
             bufReadPointer = 0;
@@ -395,9 +395,8 @@ namespace SyneTia.Comm
         private bool AddBytesToEventSendBuf(List<byte> eventBytes)
         {
             int posForNewEvData = 0;
-            // The flag is inverted: true means no room was found. It is reset to false only when a
-            // position is chosen and a queue slot is free, and the method returns its negation.
-            bool posFound = true;
+            // Stays true until a position and a queue slot are found.
+            bool noRoom = true;
             if (bufReadPointer <= bufWritePointer)
             {
                 // The frame is placed contiguously; it never wraps across the buffer end. If it
@@ -406,28 +405,28 @@ namespace SyneTia.Comm
                 if (bufWritePointer + eventBytes.Count <= ModbusEventSendBuf.Length)
                 {
                     posForNewEvData = bufWritePointer;
-                    posFound = false;
+                    noRoom = false;
                 }
                 else if (bufReadPointer > eventBytes.Count)
                 {
                     posForNewEvData = 0;
-                    posFound = false;
+                    noRoom = false;
                 }
             }
             else if (bufWritePointer + eventBytes.Count < bufReadPointer)
             {
                 posForNewEvData = bufWritePointer;
-                posFound = false;
+                noRoom = false;
             }
 
-            if (!posFound)
+            if (!noRoom)
             {
-                posFound = true;
+                noRoom = true;
                 // One slot is always left unused so that a full queue is distinguishable from an
                 // empty one, giving at most 99 queued frames out of 100.
                 if ((queueWritePointer + 1) % ModbusQueueCount != queueReadPointer)
                 {
-                    posFound = false;
+                    noRoom = false;
 
                     for (int i = 0; i < eventBytes.Count; i++)
                     {
@@ -443,7 +442,7 @@ namespace SyneTia.Comm
                     queueWritePointer = (queueWritePointer + 1) % ModbusQueueCount;
                 }
             }
-            return !posFound;
+            return !noRoom;
         }
 
         private List<byte> GetBytesToEventSendBuf()
@@ -539,14 +538,14 @@ namespace SyneTia.Comm
                 // Bytes 4 and 5 are swapped into little-endian order before conversion, so this
                 // value is the register count for a read or the written value for a single write,
                 // taken as the big-endian word from the frame.
-                int reqInfoIfCode = (int)BitConverter.ToUInt16(regAddress.ToArray(), 0);
+                int sentValue = BitConverter.ToUInt16(regAddress.ToArray(), 0);
                 regAddress[0] = ret[3];
                 regAddress[1] = ret[2];
-                // Only the low byte pair is read here, so the logged register is 0x2000 plus the
+                // Bytes 2-3 are the 16-bit start address, so the logged register is 0x2000 plus the
                 // frame's start address; e.g. start address 0x0116 is logged as 0x2116. A frame
                 // whose address is already 0x2xxx would be logged above 0x3FFF.
-                int reqRegAddress = 0x2000 + (int)BitConverter.ToUInt16(regAddress.ToArray(), 0);
-                ViewModel.vmStaticData.RemarkEventResult(reqRegAddress, reqInfoIfCode, 1000);
+                int reqRegAddress = 0x2000 + BitConverter.ToUInt16(regAddress.ToArray(), 0);
+                ViewModel.vmStaticData.RemarkEventResult(reqRegAddress, sentValue, 1000);
             }
 
             return ret;

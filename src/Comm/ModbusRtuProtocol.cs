@@ -14,7 +14,7 @@ namespace SyneTia.Comm
 		/**
 		 * @Function Modbus Read Registers
 		 * @input value ; read value
-		 * @input len   : register read numbers
+		 * @input len   : byte count of the reply (2 per register)
 		 * @return      : buf result
 		 */
 		public List<UInt16> ModbusReadUInt16(byte[] value, UInt16 len)
@@ -23,14 +23,12 @@ namespace SyneTia.Comm
 			// that byte count, so len 254 yields 127 registers.
 			List<UInt16> buf = new List<UInt16>();
 
-			byte[] target = new byte[2];
-
 			// The loop steps by bytes, so value must hold at least len + 3 bytes; the trailing CRC
 			// is not read.
 			for (var i = 3; i < len + 3; i += 2)
 			{
-				UInt16 yesValue = vmUtility.ConvertUint16(value, i);
-				buf.Add(yesValue);
+				UInt16 regValue = vmUtility.ConvertUint16(value, i);
+				buf.Add(regValue);
 			}
 			return buf;
 		}
@@ -153,25 +151,25 @@ namespace SyneTia.Comm
 			// gives 50.0.
 			vmStaticData.vmCurrent = ((double)Buffer[57] - 30000) / 10;// 20
 			vmStaticData.vmSoc = (double)Buffer[58]/10;  // 30
-			vmStaticData.vmLife = (ushort)Buffer[59];  // 40
-			vmStaticData.vmVoltNum = (ushort)Buffer[60];  // 50
-			vmStaticData.vmTempNum = (ushort)Buffer[61]; // 60
+			vmStaticData.vmLife = Buffer[59];  // 40
+			vmStaticData.vmVoltNum = Buffer[60];  // 50
+			vmStaticData.vmTempNum = Buffer[61]; // 60
 			vmStaticData.vmBatMaxVolt  = (double)Buffer[62] / 1000;// 70
-			vmStaticData.vmBatMaxVoltNo = (ushort)Buffer[63]; // 80
+			vmStaticData.vmBatMaxVoltNo = Buffer[63]; // 80
 			vmStaticData.vmBatMinVolt = (double)Buffer[64] / 1000;// 90
-			vmStaticData.vmBatMinVoltNo = (ushort)Buffer[65]; // 100
+			vmStaticData.vmBatMinVoltNo = Buffer[65]; // 100
 			vmStaticData.vmBatDeltaVolt = (double)Buffer[66] / 1000; // 110
 			vmStaticData.vmBatMaxTemp = (double)Buffer[67] - 40; // 120
-			vmStaticData.vmBatMaxTempNo = (ushort)Buffer[68]; // 130
+			vmStaticData.vmBatMaxTempNo = Buffer[68]; // 130
 			vmStaticData.vmBatMinTemp = (double)Buffer[69] - 40; // 140
-			vmStaticData.vmBatMinTempNo = (ushort)Buffer[70]; // 150
-			vmStaticData.vmBatDeltaTemp = (ushort)Buffer[71]; // 160
-			vmStaticData.vmBatChgDsgSt = (ushort)Buffer[72]; // 170
-			vmStaticData.vmBatChargeSt = (ushort)Buffer[73]; // 180
-			vmStaticData.vmBatLoadSt = (ushort)Buffer[74]; // 190
+			vmStaticData.vmBatMinTempNo = Buffer[70]; // 150
+			vmStaticData.vmBatDeltaTemp = Buffer[71]; // 160
+			vmStaticData.vmBatChgDsgSt = Buffer[72]; // 170
+			vmStaticData.vmBatChargeSt = Buffer[73]; // 180
+			vmStaticData.vmBatLoadSt = Buffer[74]; // 190
 			vmStaticData.vmBatRemainCap = (double)Buffer[75]/10; // 200
-			vmStaticData.vmBatCycleCount = (ushort)Buffer[76]; // 210
-			vmStaticData.vmBatBalSt = (ushort)Buffer[77]; // 220
+			vmStaticData.vmBatCycleCount = Buffer[76]; // 210
+			vmStaticData.vmBatBalSt = Buffer[77]; // 220
 			// Only the magnitude is kept: raw 29000 and raw 31000 both give 1.000, and raw 30000
 			// gives 0.
 			if (Buffer[78] > 30000)
@@ -184,26 +182,26 @@ namespace SyneTia.Comm
 			}
 			for(int i=0;i<3;i++)
             {
-				// Balance positions are stored low byte first, unlike the RTC and error words
+				// Balance positions are stored low byte first, unlike the RTC and vmBatError words
 				// below, which are stored high byte first.
 				vmStaticData.vmBatBalPos[2 * i] = BitConverter.GetBytes(Buffer[79+i])[0];
 				vmStaticData.vmBatBalPos[2 * i+1] = BitConverter.GetBytes(Buffer[79+i])[1];
 			}
-			vmStaticData.vmChgMosSt = (ushort)Buffer[82]; // 270
-			vmStaticData.vmDsgMosSt = (ushort)Buffer[83]; // 280
-			vmStaticData.vmPchMosSt = (ushort)Buffer[84]; // 290
-			vmStaticData.vmHeatMosSt = (ushort)Buffer[85]; // 300
-			vmStaticData.vmFanMosSt = (ushort)Buffer[86]; // 310
+			vmStaticData.vmChgMosSt = Buffer[82]; // 270
+			vmStaticData.vmDsgMosSt = Buffer[83]; // 280
+			vmStaticData.vmPchMosSt = Buffer[84]; // 290
+			vmStaticData.vmHeatMosSt = Buffer[85]; // 300
+			vmStaticData.vmFanMosSt = Buffer[86]; // 310
 			vmStaticData.vmBatAvgVolt = (double)Buffer[87] / 1000; // 320
 
-			vmStaticData.vmBatPower = (ushort)Buffer[88];				// 330
-			vmStaticData.vmBatEnergy = (ushort)Buffer[89];               // 340
+			vmStaticData.vmBatPower = Buffer[88];				// 330
+			vmStaticData.vmBatEnergy = Buffer[89];               // 340
 			vmStaticData.vmMosTemp = (double)Buffer[90] - 40;        // 350
 			vmStaticData.vmAmbientTemp = (double)Buffer[91] - 40;    // 360
 			vmStaticData.vmHeatTemp = (double)Buffer[92] - 40; // 370
 			vmStaticData.vmHeatCur = (double)Buffer[93]/10; // 380
-			vmStaticData.vmRemainMail = (ushort)Buffer[94]; // 390
-			vmStaticData.vmLimitCurSt= (ushort)Buffer[95]; // 400
+			vmStaticData.vmRemainMail = Buffer[94]; // 390
+			vmStaticData.vmLimitCurSt= Buffer[95]; // 400
 			vmStaticData.vmLimitCurValue = ((double)Buffer[96] - 30000)/1000; // 405
 			for(int i=0;i<3;i++)
             {
@@ -212,7 +210,7 @@ namespace SyneTia.Comm
 				vmStaticData.vmRtc[2 * i+1] = BitConverter.GetBytes(Buffer[97 + i])[0];
 			}
 
-			vmStaticData.vmRemainChgTime = (ushort)Buffer[100]; // 470
+			vmStaticData.vmRemainChgTime = Buffer[100]; // 470
 			// One register packs both: DI in the low byte, DO in the high byte.
 			vmStaticData.vmDiSt = BitConverter.GetBytes(Buffer[101])[0];
 			vmStaticData.vmDoSt = BitConverter.GetBytes(Buffer[101])[1];
@@ -223,8 +221,8 @@ namespace SyneTia.Comm
 			}
 
 			vmStaticData.vmBackUpCur = ((double)Buffer[106]-30000)/10; // 510
-			vmStaticData.vmWakeUpSource = (ushort)Buffer[107]; // 510
-			vmStaticData.vmWakeUpSource2 = (ushort)Buffer[108]; // 510
+			vmStaticData.vmWakeUpSource = Buffer[107]; // 510
+			vmStaticData.vmWakeUpSource2 = Buffer[108]; // 510
 			for(int i=0;i<7;i++)
             {
 				// These error words are stored low byte first, the reverse of vmBatError above.
@@ -234,9 +232,9 @@ namespace SyneTia.Comm
 			vmStaticData.vmAfeCur = ((double)Buffer[116]-30000)/10; // 690
 			vmStaticData.vmAfeCurFactor = (double)Buffer[117]/1000; // 700
 			vmStaticData.vmAfeCurOffset = (double)Buffer[118]/10; // 710
-			vmStaticData.vmAfeCurAd = (ushort)Buffer[119]; // 720
+			vmStaticData.vmAfeCurAd = Buffer[119]; // 720
 			vmStaticData.vmPwm1Duty = (double)Buffer[120]/10; // 730
-			vmStaticData.vmModbusRes1 = (ushort)Buffer[121]; // 750
+			vmStaticData.vmModbusRes1 = Buffer[121]; // 750
 			for (int i = 0; i < 2; i++)
 			{
 				// vmBlueToothVer is also written from registers 525-526 by ReadData0x200to0x220;
@@ -245,9 +243,9 @@ namespace SyneTia.Comm
 				vmStaticData.vmBlueToothVer[i * 2+1] = BitConverter.GetBytes(Buffer[122 + i])[0];
 			}
 
-			vmStaticData.vmModbusRes4 = (ushort)Buffer[124]; // 770
-			vmStaticData.vmModbusRes5 = (ushort)Buffer[125]; // 780
-			vmStaticData.vmModbusRes6 = (ushort)Buffer[126]; // 790
+			vmStaticData.vmModbusRes4 = Buffer[124]; // 770
+			vmStaticData.vmModbusRes5 = Buffer[125]; // 780
+			vmStaticData.vmModbusRes6 = Buffer[126]; // 790
 		}
 
 		/*@Function Read Data 0x100 - 0x177*/
@@ -273,23 +271,23 @@ namespace SyneTia.Comm
 			vmStaticData.vmNvmBatDsgTotolCap = (((double)Buffer[271 - b] * 65536 + Buffer[272 - b])) / 1000;    // 160
 			vmStaticData.vmNvmHeatStartT = ((double)Buffer[273 - b])-40; //170
 			vmStaticData.vmNvmHeatEndT = ((double)Buffer[274 - b])- 40; // 180
-			vmStaticData.vmNvmBatType = (ushort)Buffer[275 - b]; // 190
+			vmStaticData.vmNvmBatType = Buffer[275 - b]; // 190
 			vmStaticData.vmNvmBatActVolt = (double)Buffer[276 - b]/1000; // 200
 			// Stored in units of 10, so raw 6 gives 60.
 			vmStaticData.vmNvmBatSleepTime = Buffer[277 - b] * 10; // 210
 			vmStaticData.vmNvmSoc = (double)Buffer[278 - b]/10; // 220
 			vmStaticData.vmNvmSoh = (double)Buffer[279 - b] / 10; // 230
 			vmStaticData.vmNvmSohFactor = (double)Buffer[280 - b] / 10; //240
-			vmStaticData.vmNvmBalSwitch = (ushort)Buffer[281 - b]; // 250
+			vmStaticData.vmNvmBalSwitch = Buffer[281 - b]; // 250
 			vmStaticData.vmNvmBalStartVolt = (double)Buffer[282 - b] / 1000; // 260
 			vmStaticData.vmNvmBalDeltaVolt = (double)Buffer[283 - b] / 1000; // 270
 			vmStaticData.vmNvmBalMaxCur = (double)Buffer[284 - b] / 10; // 280
 			vmStaticData.vmNvmLimitMaxCur = (double)Buffer[285 - b]/10; // 290
 			vmStaticData.vmNvmSamplingRes = ((double)Buffer[286 - b])/1000; // 300
 			vmStaticData.vmNvmDriftCur = (double)Buffer[287 - b]/10; // 310
-			vmStaticData.vmNvmKeyLogic = (ushort)Buffer[288 - b]; // 320
-			vmStaticData.vmNvmChgMosBit = (ushort)Buffer[289 - b]; // 330
-			vmStaticData.vmNvmDsgMosBit = (ushort)Buffer[290 - b]; // 340
+			vmStaticData.vmNvmKeyLogic = Buffer[288 - b]; // 320
+			vmStaticData.vmNvmChgMosBit = Buffer[289 - b]; // 330
+			vmStaticData.vmNvmDsgMosBit = Buffer[290 - b]; // 340
 			for(int i=0;i<3;i++)
             {
 				vmStaticData.vmNvmRtc[2 * i] = BitConverter.GetBytes(Buffer[291+i-b])[1];
@@ -305,11 +303,11 @@ namespace SyneTia.Comm
 				vmStaticData.vmNvmMakeDate[2* i] = BitConverter.GetBytes(Buffer[297 + i - b])[1];
 				vmStaticData.vmNvmMakeDate[2 * i + 1] = BitConverter.GetBytes(Buffer[297 + i - b])[0];
 			}
-			vmStaticData.vmNvmInvPort = (ushort)Buffer[299 - b]; // 260
-			vmStaticData.vmNvmInvPortocols = (ushort)Buffer[300 - b]; // 270
-			vmStaticData.vmNvmBaudrateIdx = (ushort)Buffer[301 - b]; // 280
-			vmStaticData.vmNvmStrongSwitch = (ushort)Buffer[302 - b]; // 290
-			vmStaticData.vmNvmHeatSwitch = (ushort)Buffer[303 - b]; // 300
+			vmStaticData.vmNvmInvPort = Buffer[299 - b]; // 260
+			vmStaticData.vmNvmInvPortocols = Buffer[300 - b]; // 270
+			vmStaticData.vmNvmBaudrateIdx = Buffer[301 - b]; // 280
+			vmStaticData.vmNvmStrongSwitch = Buffer[302 - b]; // 290
+			vmStaticData.vmNvmHeatSwitch = Buffer[303 - b]; // 300
 																	 //Voltage
 			
 			vmStaticData.vmNvmCellVoltHigh[0,1] = ((double)Buffer[304 - b])/1000;   // 310
@@ -332,11 +330,11 @@ namespace SyneTia.Comm
 																						//----------------------------------
 	
 			// Charge Current
-			vmStaticData.vmNvmChgCurHigh[0,1] = ((double)(30000- (double)Buffer[320 - b]))/10; // 470
-			vmStaticData.vmNvmChgCurHigh[1,1] = ((double)(30000- (double)Buffer[321 - b])) / 10;     // 480
+			vmStaticData.vmNvmChgCurHigh[0,1] = (30000 - (double)Buffer[320 - b]) / 10; // 470
+			vmStaticData.vmNvmChgCurHigh[1,1] = (30000 - (double)Buffer[321 - b]) / 10;     // 480
 			// The Flt entries are all divided by 1000, whatever unit their threshold uses.
 			vmStaticData.vmNvmChgCurHighFlt[1,1] = ((double)Buffer[322 - b])/1000;                // 490
-			vmStaticData.vmNvmChgCurHigh[2,1] = ((double)(30000- (double)Buffer[323 - b]))/10;   // 500
+			vmStaticData.vmNvmChgCurHigh[2,1] = (30000 - (double)Buffer[323 - b]) / 10;   // 500
 			vmStaticData.vmNvmChgCurHighFlt[2,1] = ((double)Buffer[324 - b])/1000;                // 510
 
 			//  Discharge Current
@@ -387,16 +385,16 @@ namespace SyneTia.Comm
 			vmStaticData.vmNvmAmTHigh[1, 1] = ((double)Buffer[363 - b]) - 40;   // 900
 			vmStaticData.vmNvmAmTHigh[1, 0] = ((double)Buffer[364 - b]) - 40;   // 910
 			vmStaticData.vmNvmAmTHighFlt[1, 1] =((double)Buffer[365 - b])/1000; // 920
-			vmStaticData.vmNvmShortCircuitCur = (ushort)Buffer[366 - b]; // 930
-			vmStaticData.vmNvmShortCircuitDelay = (ushort)Buffer[367 - b]; // 940
-			vmStaticData.vmNvmCanResBit = (ushort)Buffer[368 - b];  // 950
-			vmStaticData.vmNvmRs485ResBit = (ushort)Buffer[369 - b]; // 960
-			vmStaticData.vmNvmBuzzerBit = (ushort)Buffer[370 - b]; // 970
+			vmStaticData.vmNvmShortCircuitCur = Buffer[366 - b]; // 930
+			vmStaticData.vmNvmShortCircuitDelay = Buffer[367 - b]; // 940
+			vmStaticData.vmNvmCanResBit = Buffer[368 - b];  // 950
+			vmStaticData.vmNvmRs485ResBit = Buffer[369 - b]; // 960
+			vmStaticData.vmNvmBuzzerBit = Buffer[370 - b]; // 970
 			vmStaticData.vmNvmSocCur = (double)Buffer[371 - b] / 10; // 980
-			vmStaticData.vmNvmFunction1 = (ushort)Buffer[372 - b]; // 990
-			vmStaticData.vmNvmFunction2 = (ushort)Buffer[373 - b]; // 1000
-			vmStaticData.vmNvmCadcBit = (ushort)Buffer[374 - b]; // 1010
-			vmStaticData.vmNvmShortCircuitBit = (ushort)Buffer[375 - b]; // 1020
+			vmStaticData.vmNvmFunction1 = Buffer[372 - b]; // 990
+			vmStaticData.vmNvmFunction2 = Buffer[373 - b]; // 1000
+			vmStaticData.vmNvmCadcBit = Buffer[374 - b]; // 1010
+			vmStaticData.vmNvmShortCircuitBit = Buffer[375 - b]; // 1020
 		}
 
 		/*@Function Read Data 0x178 - 0x1df*/

@@ -191,16 +191,16 @@ namespace SyneTia.Comm
         /// </summary>
         public void ProcessRecMsg(uint canId, byte dataLen, byte[] data)
         {
-            int[] r = new CanProtocols().CanParse(canId, dataLen, data);
-            if (r[0] == 0)
+            int[] parsed = new CanProtocols().CanParse(canId, dataLen, data);
+            if (parsed[0] == 0)
             {
                 return;
             }
-            if (r[0] < 0x2000)
+            if (parsed[0] < 0x2000)
             {
-                vmStaticData.DeleteEventResult(r[0]);
+                vmStaticData.DeleteEventResult(parsed[0]);
             }
-            Win32API.PostMessage(m_hWnd, r[0], r[1], 0);
+            Win32API.PostMessage(m_hWnd, parsed[0], parsed[1], 0);
         }
 
         /// <summary>
