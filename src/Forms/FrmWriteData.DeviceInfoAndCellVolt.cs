@@ -226,10 +226,10 @@ namespace SyneTia.Forms
 
             // Array.Copy throws if the text is longer than the 48-byte buffer. Bytes past the text
             // stay zero and serve as padding.
-            byte[] _array = System.Text.Encoding.ASCII.GetBytes(textBoxHd.Text);
+            byte[] textBytes = System.Text.Encoding.ASCII.GetBytes(textBoxHd.Text);
             byte[] _data = new byte[48];
 
-            Array.Copy(_array, _data, _array.Length);
+            Array.Copy(textBytes, _data, textBytes.Length);
 
             if (vmStaticData.CheckPortSerial())
             {
@@ -254,23 +254,23 @@ namespace SyneTia.Forms
                 // Frames i=0 and i=1 cover buffer bytes 0 to 13.
                 for (int i = 0; i < 2; i++)
                 {
-                    byte[] _sn = new byte[8];
+                    byte[] frame = new byte[8];
 
-                    _sn[0] = (byte)(i + 1);
+                    frame[0] = (byte)(i + 1);
 
                     for (int j = 0; j < 7; j++)
                     {
                         // This bound check pads with zeros if a frame would read past the buffer.
                         if (7 * i + j < _data.Length)
                         {
-                            _sn[1 + j] = _data[7 * i + j];
+                            frame[1 + j] = _data[7 * i + j];
                         }
                         else
                         {
-                            _sn[1 + j] = 0;
+                            frame[1 + j] = 0;
                         }
                     }
-                    RequestEventSend(CANID.E_CANID_SET_HD_VERSION, _sn, TimeOut, 8);
+                    RequestEventSend(CANID.E_CANID_SET_HD_VERSION, frame, TimeOut, 8);
                 }
             }
             else
@@ -461,18 +461,18 @@ namespace SyneTia.Forms
                     WaitPatchSetParam5++;
 
                     UInt16[] _value = new UInt16[2];
-                    byte[] _array = new byte[2];
+                    byte[] regBytes = new byte[2];
 
                     // BitConverter is little-endian on Windows, so index 1 is the high byte. The
                     // first register is year<<8 | month: 24/3 gives 0x1803.
-                    _array[1] = _year;
-                    _array[0] = _month;
-                    _value[0] = BitConverter.ToUInt16(_array, 0);
+                    regBytes[1] = _year;
+                    regBytes[0] = _month;
+                    _value[0] = BitConverter.ToUInt16(regBytes, 0);
                     // The second register holds the day in its high byte with a zero low byte. Day
                     // 15 gives 0x0F00.
-                    _array[1] = _day;
-                    _array[0] = 0;
-                    _value[1] = BitConverter.ToUInt16(_array, 0);
+                    regBytes[1] = _day;
+                    regBytes[0] = 0;
+                    _value[1] = BitConverter.ToUInt16(regBytes, 0);
 
                     RequestEventSend(MODBUS_REG.E_MODBUS_REG_BAT_MAKE_DATE, _value, 2);
                 }
@@ -590,10 +590,9 @@ namespace SyneTia.Forms
         private int btnEvent_SetRtc(UInt16 TimeOut)
         {
             int result = 1;
-            DateTime time;
 
             // The clock is read once, so every field below comes from the same instant.
-            time = DateTime.Now;
+            DateTime time = DateTime.Now;
 
             if (vmStaticData.CheckPortSerial())
             {
@@ -647,10 +646,10 @@ namespace SyneTia.Forms
                 return result;
             }
 
-            byte[] _array = System.Text.Encoding.ASCII.GetBytes(textBoxBatCode.Text);
+            byte[] textBytes = System.Text.Encoding.ASCII.GetBytes(textBoxBatCode.Text);
             byte[] _data = new byte[48];
 
-            Array.Copy(_array, _data, _array.Length);
+            Array.Copy(textBytes, _data, textBytes.Length);
 
             if (vmStaticData.CheckPortSerial())
             {
@@ -675,22 +674,22 @@ namespace SyneTia.Forms
                 // its 1-based index.
                 for (int i = 0; i < 5; i++)
                 {
-                    byte[] _sn = new byte[8];
+                    byte[] frame = new byte[8];
 
-                    _sn[0] = (byte)(i + 1);
+                    frame[0] = (byte)(i + 1);
 
                     for (int j = 0; j < 7; j++)
                     {
                         if (7 * i + j < _data.Length)
                         {
-                            _sn[1 + j] = _data[7 * i + j];
+                            frame[1 + j] = _data[7 * i + j];
                         }
                         else
                         {
-                            _sn[1 + j] = 0;
+                            frame[1 + j] = 0;
                         }
                     }
-                    RequestEventSend(CANID.E_CANID_SET_BAT_CODE, _sn, TimeOut, 8);
+                    RequestEventSend(CANID.E_CANID_SET_BAT_CODE, frame, TimeOut, 8);
                 }
             }
             else
@@ -704,7 +703,8 @@ namespace SyneTia.Forms
 
         #region 设定SNCode
         /// <summary>
-        /// Sends the serial number in a 32-byte block whose last two bytes hold a CRC16.
+        /// Sends the serial number in a 32-byte block whose last two bytes hold a CRC16. Over
+        /// serial only the first 14 registers go out, so the CRC reaches the board over CAN only.
         /// </summary>
         private int btnEvent_SetSnCode(UInt16 TimeOut)
         {
@@ -718,18 +718,18 @@ namespace SyneTia.Forms
 
             // Text over 32 bytes makes Array.Copy throw. Text from 31 to 32 bytes has its tail
             // overwritten by the CRC.
-            byte[] array = new byte[32];
-            byte[] _array = System.Text.Encoding.ASCII.GetBytes(textBoxSn.Text);
+            byte[] snBlock = new byte[32];
+            byte[] snText = System.Text.Encoding.ASCII.GetBytes(textBoxSn.Text);
 
 
-            Array.Copy(_array, array, _array.Length);
+            Array.Copy(snText, snBlock, snText.Length);
 
             // The CRC covers bytes 0 to 29 including the zero padding, so trailing zeros change
             // it. The CRC must be computed after the copy.
-            byte[] _crc = vmUtility.CalcCrc16(array, 30);
+            byte[] _crc = vmUtility.CalcCrc16(snBlock, 30);
             // The CRC bytes are stored in reverse order to what CalcCrc16 returns.
-            array[30] = _crc[1];
-            array[31] = _crc[0];
+            snBlock[30] = _crc[1];
+            snBlock[31] = _crc[0];
 
             if (vmStaticData.CheckPortSerial())
             {
@@ -739,7 +739,7 @@ namespace SyneTia.Forms
 
                 for (int i = 0; i < 16; i++)
                 {
-                    _value[i] = Convert.ToUInt16(array[i * 2] * 256 + array[i * 2 + 1]);
+                    _value[i] = Convert.ToUInt16(snBlock[i * 2] * 256 + snBlock[i * 2 + 1]);
                 }
 
                 RequestEventSend(MODBUS_REG.E_MODBUS_REG_SN_CODE, _value, 14);
@@ -758,9 +758,9 @@ namespace SyneTia.Forms
 
                     for (int j = 0; j < 7; j++)
                     {
-                        if (7 * i + j < array.Length)
+                        if (7 * i + j < snBlock.Length)
                         {
-                            _sn[1 + j] = array[7 * i + j];
+                            _sn[1 + j] = snBlock[7 * i + j];
                         }
                         else
                         {
@@ -796,9 +796,9 @@ namespace SyneTia.Forms
             // The 49-byte buffer fills 24 registers (48 bytes) over serial and seven CAN frames of
             // 7 bytes each (49 bytes). Text over 49 bytes makes Array.Copy throw.
             byte[] _data = new byte[49];
-            byte[] _array = System.Text.Encoding.ASCII.GetBytes(textBoxIp.Text);
+            byte[] textBytes = System.Text.Encoding.ASCII.GetBytes(textBoxIp.Text);
 
-            Array.Copy(_array, _data, _array.Length);
+            Array.Copy(textBytes, _data, textBytes.Length);
 
             if (vmStaticData.CheckPortSerial())
             {
@@ -820,21 +820,21 @@ namespace SyneTia.Forms
 
                 for (int i = 0; i < 7; i++)
                 {
-                    byte[] _sn = new byte[8];
+                    byte[] frame = new byte[8];
 
-                    _sn[0] = (byte)(i + 1);
+                    frame[0] = (byte)(i + 1);
                     for (int j = 0; j < 7; j++)
                     {
                         if (7 * i + j < _data.Length)
                         {
-                            _sn[1 + j] = _data[7 * i + j];
+                            frame[1 + j] = _data[7 * i + j];
                         }
                         else
                         {
-                            _sn[1 + j] = 0;
+                            frame[1 + j] = 0;
                         }
                     }
-                    RequestEventSend(CANID.E_CANID_SET_IP_ADDRESS, _sn, TimeOut, 8);
+                    RequestEventSend(CANID.E_CANID_SET_IP_ADDRESS, frame, TimeOut, 8);
                 }
             }
             else

@@ -47,17 +47,17 @@ namespace SyneTia.Forms
             {
                 WaitPatchSetPro7 += 1;
                 ////建议通过数据进行计算，已确保与测量匹配
-                var data24 = new byte[8] { 0xFF,2,0X31, 0, 0, 0,  0, 0 };
+                var canData = new byte[8] { 0xFF,2,0X31, 0, 0, 0,  0, 0 };
 				// Byte 0 is 0xFF, byte 1 is 2, and byte 2 selects the parameter within the CAN ID.
 				// Only bytes 3 and 4 carry the value, and the rest stay zero.
 				var tmpData = BitConverter.GetBytes(data16);
                 // BitConverter gives the low byte first on this platform, so taking index 1 and
                 // then index 0 puts the value high byte first into frame bytes 3 and 4. For
                 // example, 65 becomes 0x00, 0x41.
-                data24[3] = tmpData[1];
-                data24[4] = tmpData[0];
+                canData[3] = tmpData[1];
+                canData[4] = tmpData[0];
 
-				RequestEventSend(CANID.E_CANID_SET_DSG_TEMP_HIGH, data24, TimeOut, 8);
+				RequestEventSend(CANID.E_CANID_SET_DSG_TEMP_HIGH, canData, TimeOut, 8);
 			}
 			else
 			{
@@ -93,14 +93,14 @@ namespace SyneTia.Forms
             {
                 WaitPatchSetPro7 += 1;
                 //建议通过数据进行计算，已确保与测量匹配
-                var data24 = new byte[8] { 0xFF,2,0X22, 0, 0, 0, 0, 0 };
+                var canData = new byte[8] { 0xFF,2,0X22, 0, 0, 0, 0, 0 };
                 var tmpData = BitConverter.GetBytes(data16);
                 // High byte first into bytes 3 and 4, the same as the threshold frames. For
                 // example, 2500 (0x09C4) becomes 0x09, 0xC4.
-                data24[3] = tmpData[1];
-                data24[4] = tmpData[0];
+                canData[3] = tmpData[1];
+                canData[4] = tmpData[0];
 
-                RequestEventSend(CANID.E_CANID_SET_DSG_TEMP_HIGH, data24, TimeOut, 8);
+                RequestEventSend(CANID.E_CANID_SET_DSG_TEMP_HIGH, canData, TimeOut, 8);
             }
             else
             {
@@ -135,12 +135,12 @@ namespace SyneTia.Forms
             {
                 WaitPatchSetPro7 += 1;
                 //建议通过数据进行计算，已确保与测量匹配
-                var data24 = new byte[8] { 0xFF,2,0X11, 0, 0, 0,  0, 0 };
+                var canData = new byte[8] { 0xFF,2,0X11, 0, 0, 0,  0, 0 };
 				var tmpData = BitConverter.GetBytes(data16);
-                data24[3] = tmpData[1];
-                data24[4] = tmpData[0];
+                canData[3] = tmpData[1];
+                canData[4] = tmpData[0];
 
-				RequestEventSend(CANID.E_CANID_SET_DSG_TEMP_LOW, data24, TimeOut, 8);
+				RequestEventSend(CANID.E_CANID_SET_DSG_TEMP_LOW, canData, TimeOut, 8);
             }
             else
             {
@@ -173,12 +173,12 @@ namespace SyneTia.Forms
             {
                 WaitPatchSetPro7 += 1;
                 //建议通过数据进行计算，已确保与测量匹配
-                var data24 = new byte[8] { 0xFF,2,0X21, 0, 0, 0,  0, 0 };
+                var canData = new byte[8] { 0xFF,2,0X21, 0, 0, 0,  0, 0 };
 				var tmpData = BitConverter.GetBytes(data16);
-                data24[3] = tmpData[1];
-                data24[4] = tmpData[0];
+                canData[3] = tmpData[1];
+                canData[4] = tmpData[0];
 
-				RequestEventSend(CANID.E_CANID_SET_DSG_TEMP_LOW, data24, TimeOut, 8);
+				RequestEventSend(CANID.E_CANID_SET_DSG_TEMP_LOW, canData, TimeOut, 8);
             }
             else
             {
@@ -211,12 +211,12 @@ namespace SyneTia.Forms
             {
                 WaitPatchSetPro7 += 1;
                 //建议通过数据进行计算，已确保与测量匹配
-                var data24 = new byte[8] { 0xFF,2,0X31, 0, 0, 0,  0, 0 };
+                var canData = new byte[8] { 0xFF,2,0X31, 0, 0, 0,  0, 0 };
 				var tmpData = BitConverter.GetBytes(data16);
-                data24[3] = tmpData[1];
-                data24[4] = tmpData[0];
+                canData[3] = tmpData[1];
+                canData[4] = tmpData[0];
 
-				RequestEventSend(CANID.E_CANID_SET_DSG_TEMP_LOW, data24, TimeOut, 8);
+				RequestEventSend(CANID.E_CANID_SET_DSG_TEMP_LOW, canData, TimeOut, 8);
             }
             else
             {
@@ -251,12 +251,12 @@ namespace SyneTia.Forms
             {
                 WaitPatchSetPro7 += 1;
                 //建议通过数据进行计算，已确保与测量匹配
-                var data24 = new byte[8] { 0xFF,2,0X22, 0, 0, 0, 0, 0 };
+                var canData = new byte[8] { 0xFF,2,0X22, 0, 0, 0, 0, 0 };
                 var tmpData = BitConverter.GetBytes(data16);
-                data24[3] = tmpData[1];
-                data24[4] = tmpData[0];
+                canData[3] = tmpData[1];
+                canData[4] = tmpData[0];
 
-                RequestEventSend(CANID.E_CANID_SET_DSG_TEMP_LOW, data24, TimeOut, 8);
+                RequestEventSend(CANID.E_CANID_SET_DSG_TEMP_LOW, canData, TimeOut, 8);
             }
             else
             {
@@ -359,11 +359,11 @@ namespace SyneTia.Forms
         /// cell value times vmVoltNum, shown to one decimal place. The fourth-level boxes always
         /// get "1" and are not scaled.
         /// </summary>
-        private void OneClickSetParameter(int BatType)//一键参数更改
+        private void OneClickSetParameter(int batType)//一键参数更改
         {
             // Holds each pack value only until it is formatted, and is reused for every box.
-            double voltData=0;
-            if (1 == BatType)//三元锂
+            double voltData;
+            if (1 == batType)//三元锂
             {
                 BtnUtility.TextBoxDataUpdate(textBoxCellVoltHigh1, "4.1", "");
                 BtnUtility.TextBoxDataUpdate(textBoxCellVoltHigh2, "4.2", "");
@@ -390,7 +390,7 @@ namespace SyneTia.Forms
                 BtnUtility.TextBoxDataUpdate(textBoxSumVoltLow3, voltData.ToString("f1"), "");
                 BtnUtility.TextBoxDataUpdate(textBoxSumVoltLow4, "1", "");
             }
-            else if (2 == BatType)//铅酸
+            else if (2 == batType)//铅酸
             {
                 BtnUtility.TextBoxDataUpdate(textBoxCellVoltHigh1, "2.65", "");
                 BtnUtility.TextBoxDataUpdate(textBoxCellVoltHigh2, "2.7", "");

@@ -124,17 +124,17 @@ namespace SyneTia.Forms {
                             case "OCV单体过充一级值":
                             case "OCVAlarm value":
                                 Model.BtnUtility.ConvertTextBox(keyValue[1], out value, 0, 65535);
-                                Model.BtnUtility.TextBoxDataUpdate(textBoxCellVoltHigh1, ((double)value / 1000).ToString());
+                                Model.BtnUtility.TextBoxDataUpdate(textBoxCellVoltHigh1, (value / 1000).ToString());
                                 break;
                             case "OCV单体过充二级值":
                             case "OCVProtection value":
                                 Model.BtnUtility.ConvertTextBox(keyValue[1], out value, 0, 65535);
-                                Model.BtnUtility.TextBoxDataUpdate(textBoxCellVoltHigh2, ((double)value / 1000).ToString());
+                                Model.BtnUtility.TextBoxDataUpdate(textBoxCellVoltHigh2, (value / 1000).ToString());
                                 break;
                             case "OCV单体过充三级值":
                             case "OCVProtection value2":
                                 Model.BtnUtility.ConvertTextBox(keyValue[1], out value, 0, 65535);
-                                Model.BtnUtility.TextBoxDataUpdate(textBoxCellVoltHigh3, ((double)value / 1000).ToString());
+                                Model.BtnUtility.TextBoxDataUpdate(textBoxCellVoltHigh3, (value / 1000).ToString());
                                 break;
                             // Every "delay" entry goes through the same divide-by-1000 step but
                             // uses the "f1" format, which always shows exactly one decimal place.
@@ -146,27 +146,27 @@ namespace SyneTia.Forms {
                                 Model.BtnUtility.ConvertTextBox(keyValue[1], out value, 0, 65535);
                                 // Through this form, slot 4 of each threshold group holds the
                                 // second-level delay, not a fourth threshold.
-                                Model.BtnUtility.TextBoxDataUpdate(textBoxCellVoltHigh4, ((double)value / 1000).ToString("f1"));
+                                Model.BtnUtility.TextBoxDataUpdate(textBoxCellVoltHigh4, (value / 1000).ToString("f1"));
                                 break;
                             case "UCV单体过放一级值":
                             case "UCVAlarm value":
                                 Model.BtnUtility.ConvertTextBox(keyValue[1], out value, 0, 65535);
-                                Model.BtnUtility.TextBoxDataUpdate(textBoxCellVoltLow1, ((double)value / 1000).ToString());
+                                Model.BtnUtility.TextBoxDataUpdate(textBoxCellVoltLow1, (value / 1000).ToString());
                                 break;
                             case "UCV单体过放二级值":
                             case "UCVProtection value":
                                 Model.BtnUtility.ConvertTextBox(keyValue[1], out value, 0, 65535);
-                                Model.BtnUtility.TextBoxDataUpdate(textBoxCellVoltLow2, ((double)value / 1000).ToString());
+                                Model.BtnUtility.TextBoxDataUpdate(textBoxCellVoltLow2, (value / 1000).ToString());
                                 break;
                             case "UCV单体过放三级值":
                             case "UCVProtection value2":
                                 Model.BtnUtility.ConvertTextBox(keyValue[1], out value, 0, 65535);
-                                Model.BtnUtility.TextBoxDataUpdate(textBoxCellVoltLow3, ((double)value / 1000).ToString());
+                                Model.BtnUtility.TextBoxDataUpdate(textBoxCellVoltLow3, (value / 1000).ToString());
                                 break;
                             case "UCV单体过放二级延时":
                             case "UCVProtection delay":
                                 Model.BtnUtility.ConvertTextBox(keyValue[1], out value, 0, 65535);
-                                Model.BtnUtility.TextBoxDataUpdate(textBoxCellVoltLow4, ((double)value / 1000).ToString("f1"));
+                                Model.BtnUtility.TextBoxDataUpdate(textBoxCellVoltLow4, (value / 1000).ToString("f1"));
                                 break;
                             // Total-voltage thresholds are copied into the box as the raw text
                             // from the file, with no range check or scaling. Only the cell-level
@@ -188,7 +188,7 @@ namespace SyneTia.Forms {
                                 // The total-voltage delay is scaled by 1000 like the other delays,
                                 // even though the total-voltage thresholds above it are not.
                                 Model.BtnUtility.ConvertTextBox(keyValue[1], out value, 0, 65535);
-                                Model.BtnUtility.TextBoxDataUpdate(textBoxSumVoltHigh4, ((double)value / 1000).ToString("f1"));
+                                Model.BtnUtility.TextBoxDataUpdate(textBoxSumVoltHigh4, (value / 1000).ToString("f1"));
                                 break;
                             case "TUCV总压过放一级值":
                             case "TUCVAlarm value":
@@ -205,7 +205,7 @@ namespace SyneTia.Forms {
                             case "TUCV总压过放二级延时":
                             case "TUCVProtection delay":
                                 Model.BtnUtility.ConvertTextBox(keyValue[1], out value, 0, 65535);
-                                Model.BtnUtility.TextBoxDataUpdate(textBoxSumVoltLow4, ((double)value / 1000).ToString("f1"));
+                                Model.BtnUtility.TextBoxDataUpdate(textBoxSumVoltLow4, (value / 1000).ToString("f1"));
                                 break;
                             // Current thresholds are passed through as raw text, the same as the
                             // total-voltage ones. Only their delay entries are scaled.
@@ -228,7 +228,7 @@ namespace SyneTia.Forms {
                             case "ODC放电过流二级延时":
                             case "ODCProtection value 1 delay":
                                 Model.BtnUtility.ConvertTextBox(keyValue[1], out value, 0, 65535);
-                                Model.BtnUtility.TextBoxDataUpdate(textBoxDsgCurHigh4, ((double)value / 1000).ToString("f1"));
+                                Model.BtnUtility.TextBoxDataUpdate(textBoxDsgCurHigh4, (value / 1000).ToString("f1"));
                                 break;
                             case "OCC充电过流一级值":
                             case "OCCAlarm value":
@@ -245,24 +245,24 @@ namespace SyneTia.Forms {
                             case "OCC充电过流二级延时":
                             case "OCCProtection value 1 delay":
                                 Model.BtnUtility.ConvertTextBox(keyValue[1], out value, 0, 65535);
-                                Model.BtnUtility.TextBoxDataUpdate(textBoxChgCurHigh4, ((double)value / 1000).ToString("f1"));
+                                Model.BtnUtility.TextBoxDataUpdate(textBoxChgCurHigh4, (value / 1000).ToString("f1"));
                                 break;
                             // Cell voltage-difference thresholds are scaled by 1000 with the same
                             // rule as the cell voltages. For example, a stored 300 shows as "0.3".
                             case "DFV压差过大一级值":
                             case "DFVAlarm value":
                                 Model.BtnUtility.ConvertTextBox(keyValue[1], out value, 0, 65535);
-                                Model.BtnUtility.TextBoxDataUpdate(textBoxDeltaVolt1, ((double)value / 1000).ToString());
+                                Model.BtnUtility.TextBoxDataUpdate(textBoxDeltaVolt1, (value / 1000).ToString());
                                 break;
                             case "DFV压差过大二级值":
                             case "DFVProtection value":
                                 Model.BtnUtility.ConvertTextBox(keyValue[1], out value, 0, 65535);
-                                Model.BtnUtility.TextBoxDataUpdate(textBoxDeltaVolt2, ((double)value / 1000).ToString());
+                                Model.BtnUtility.TextBoxDataUpdate(textBoxDeltaVolt2, (value / 1000).ToString());
                                 break;
                             case "DFV压差过大三级值":
                             case "DFVProtection value2":
                                 Model.BtnUtility.ConvertTextBox(keyValue[1], out value, 0, 65535);
-                                Model.BtnUtility.TextBoxDataUpdate(textBoxDeltaVolt3, ((double)value / 1000).ToString());
+                                Model.BtnUtility.TextBoxDataUpdate(textBoxDeltaVolt3, (value / 1000).ToString());
                                 break;
                             case "DFV压差过大二级延时":
                             // For the difference, MOS, SOC and temperature groups, the English
@@ -270,7 +270,7 @@ namespace SyneTia.Forms {
                             // differs from the voltage groups above.
                             case "DFVProtection delay value":
                                 Model.BtnUtility.ConvertTextBox(keyValue[1], out value, 0, 65535);
-                                Model.BtnUtility.TextBoxDataUpdate(textBoxDeltaVolt4, ((double)value / 1000).ToString("f1"));
+                                Model.BtnUtility.TextBoxDataUpdate(textBoxDeltaVolt4, (value / 1000).ToString("f1"));
                                 break;
                             // Temperature-difference thresholds are taken as raw text. Only their
                             // delay is scaled.
@@ -289,7 +289,7 @@ namespace SyneTia.Forms {
                             case "DFT温差过大二级延时":
                             case "DFTProtection delay value":
                                 Model.BtnUtility.ConvertTextBox(keyValue[1], out value, 0, 65535);
-                                Model.BtnUtility.TextBoxDataUpdate(textBoxDeltaTemp4, ((double)value / 1000).ToString("f1"));
+                                Model.BtnUtility.TextBoxDataUpdate(textBoxDeltaTemp4, (value / 1000).ToString("f1"));
                                 break;
                             case "MTHMOS高温一级值":
                             case "MTHAlarm value":
@@ -308,7 +308,7 @@ namespace SyneTia.Forms {
                             case "MTHMOS高温二级延时":
                             case "MTHProtection delay value":
                                 Model.BtnUtility.ConvertTextBox(keyValue[1], out value, 0, 65535);
-                                Model.BtnUtility.TextBoxDataUpdate(textBoxMosTHigh4, ((double)value / 1000).ToString("f1"));
+                                Model.BtnUtility.TextBoxDataUpdate(textBoxMosTHigh4, (value / 1000).ToString("f1"));
                                 break;
                             // SOC-low thresholds are taken as raw text. Only the delay entry is
                             // converted.
@@ -327,7 +327,7 @@ namespace SyneTia.Forms {
                             case "SLSOC过低二级延时":
                             case "SLProtection delay value":
                                 Model.BtnUtility.ConvertTextBox(keyValue[1], out value,0,65535);
-                                Model.BtnUtility.TextBoxDataUpdate(textBoxSocLow4, ((double)value/1000).ToString("f1"));
+                                Model.BtnUtility.TextBoxDataUpdate(textBoxSocLow4, (value/1000).ToString("f1"));
                                 break;
                             // The four charge and discharge temperature groups, COT, CUT, DOT and
                             // DUT, all follow one pattern: three thresholds passed through as raw
@@ -347,7 +347,7 @@ namespace SyneTia.Forms {
                             case "COT充电高温二级延时":
                             case "COTProtection delay value":
                                 Model.BtnUtility.ConvertTextBox(keyValue[1], out value, 0, 65535);
-                                Model.BtnUtility.TextBoxDataUpdate(textBoxChgTempHigh4, ((double)value / 1000).ToString("f1"));
+                                Model.BtnUtility.TextBoxDataUpdate(textBoxChgTempHigh4, (value / 1000).ToString("f1"));
                                 break;
                             case "CUT充电低温一级值":
                             case "CUTAlarm value":
@@ -364,7 +364,7 @@ namespace SyneTia.Forms {
                             case "CUT充电低温二级延时":
                             case "CUTProtection delay value":
                                 Model.BtnUtility.ConvertTextBox(keyValue[1], out value, 0,65535);
-                                Model.BtnUtility.TextBoxDataUpdate(textBoxChgTempLow4, ((double)value / 1000).ToString("f1"));
+                                Model.BtnUtility.TextBoxDataUpdate(textBoxChgTempLow4, (value / 1000).ToString("f1"));
                                 break;
                             case "DOT放电高温一级值":
                             case "DOTAlarm value":
@@ -381,7 +381,7 @@ namespace SyneTia.Forms {
                             case "DOT放电高温二级延时":
                             case "DOTProtection delay value":
                                 Model.BtnUtility.ConvertTextBox(keyValue[1], out value, 0, 65535);
-                                Model.BtnUtility.TextBoxDataUpdate(textBoxDsgTempHigh4, ((double)value / 1000).ToString("f1"));
+                                Model.BtnUtility.TextBoxDataUpdate(textBoxDsgTempHigh4, (value / 1000).ToString("f1"));
                                 break;
                             case "DUT放电低温一级值":
                             case "DUTAlarm value":
@@ -398,7 +398,7 @@ namespace SyneTia.Forms {
                             case "DUT放电低温二级延时":
                             case "DUTProtection delay value":
                                 Model.BtnUtility.ConvertTextBox(keyValue[1], out value, 0, 65535);
-                                Model.BtnUtility.TextBoxDataUpdate(textBoxDsgTempLow4, ((double)value / 1000).ToString("f1"));
+                                Model.BtnUtility.TextBoxDataUpdate(textBoxDsgTempLow4, (value / 1000).ToString("f1"));
                                 break;
                         }
                     }

@@ -9,7 +9,7 @@ namespace SyneTia.Forms
 {
     public partial class FrmWriteData : Form
     {
-        #region Other Function
+        #region Patch Parameter Protect 2
         /// <summary>
         /// Writes the first total-voltage-high threshold. It returns 1 when a send was queued, 0
         /// for invalid input or no open port, and 2 when the box is empty. The send increments
@@ -145,7 +145,7 @@ namespace SyneTia.Forms
 
             // This entry is a delay rather than a voltage. It is sent in thousandths, so the range
             // stops at 65.535 because 65.535 × 1000 = 65535.
-            if (!BtnUtility.ConvertTextBox(textBoxSumVoltHigh4.Text, out double volt, 0.0, 65.535))
+            if (!BtnUtility.ConvertTextBox(textBoxSumVoltHigh4.Text, out double delay, 0.0, 65.535))
             {
                 Result = 0; //错误
                 if (string.IsNullOrEmpty(textBoxSumVoltHigh4.Text))
@@ -157,7 +157,7 @@ namespace SyneTia.Forms
             {
                 // With thousandths scaling, 2.5 becomes 2500, and any digit past the third decimal
                 // is rounded off.
-                ushort val = (ushort)Math.Round(volt * 1000.0);
+                ushort val = (ushort)Math.Round(delay * 1000.0);
                 if (vmStaticData.CheckPortSerial())
                 {
                     this.WaitPatchSetPro2++;
@@ -297,7 +297,7 @@ namespace SyneTia.Forms
 
             // The low-side delay uses the same thousandths scaling and the 65.535 cap as the
             // high-side delay.
-            if (!BtnUtility.ConvertTextBox(textBoxSumVoltLow4.Text, out double volt, 0.0, 65.535))
+            if (!BtnUtility.ConvertTextBox(textBoxSumVoltLow4.Text, out double delay, 0.0, 65.535))
             {
                 Result = 0; //错误
                 if (string.IsNullOrEmpty(textBoxSumVoltLow4.Text))
@@ -307,7 +307,7 @@ namespace SyneTia.Forms
             }
             else
             {
-                ushort val = (ushort)Math.Round(volt * 1000.0);
+                ushort val = (ushort)Math.Round(delay * 1000.0);
                 if (vmStaticData.CheckPortSerial())
                 {
                     this.WaitPatchSetPro2++;
@@ -330,7 +330,7 @@ namespace SyneTia.Forms
         }
         #endregion
 
-        #region Patch Parameter Protect 2
+        #region Patch Parameter Protect 3
         /// <summary>
         /// Collects the per-write replies for the "Protect 3" group. Any reply other than 1,
         /// including 2 (no data), is shown at once and clears the pending count. A reply of 1 is
@@ -492,7 +492,7 @@ namespace SyneTia.Forms
         {
             int Result = 1;
 
-            if (!BtnUtility.ConvertTextBox(textBoxChgCurHigh4.Text, out double volt, 0.0, 65.535))
+            if (!BtnUtility.ConvertTextBox(textBoxChgCurHigh4.Text, out double delay, 0.0, 65.535))
             {
                 Result = 0; //错误
                 if (string.IsNullOrEmpty(textBoxChgCurHigh4.Text))
@@ -502,7 +502,7 @@ namespace SyneTia.Forms
             }
             else
             {
-                ushort val = (ushort)Math.Round(volt * 1000.0);
+                ushort val = (ushort)Math.Round(delay * 1000.0);
                 if (vmStaticData.CheckPortSerial())
                 {
                     this.WaitPatchSetPro3++;
@@ -642,7 +642,7 @@ namespace SyneTia.Forms
         {
             int Result = 1;
 
-            if (!BtnUtility.ConvertTextBox(textBoxDsgCurHigh4.Text, out double volt, 0.0, 65.535))
+            if (!BtnUtility.ConvertTextBox(textBoxDsgCurHigh4.Text, out double delay, 0.0, 65.535))
             {
                 Result = 0; //错误
                 if (string.IsNullOrEmpty(textBoxDsgCurHigh4.Text))
@@ -652,7 +652,7 @@ namespace SyneTia.Forms
             }
             else
             {
-                ushort val = (ushort)Math.Round(volt * 1000.0);
+                ushort val = (ushort)Math.Round(delay * 1000.0);
                 if (vmStaticData.CheckPortSerial())
                 {
                     this.WaitPatchSetPro3++;
@@ -682,7 +682,7 @@ namespace SyneTia.Forms
         {
             int Result = 1;
 
-            if (!BtnUtility.ConvertTextBox(textBoxDsgCurHigh5.Text, out double volt, 0.0, 65.535))
+            if (!BtnUtility.ConvertTextBox(textBoxDsgCurHigh5.Text, out double delay, 0.0, 65.535))
             {
                 Result = 0; //错误
                 if (string.IsNullOrEmpty(textBoxDsgCurHigh5.Text))
@@ -692,7 +692,7 @@ namespace SyneTia.Forms
             }
             else
             {
-                ushort val = (ushort)Math.Round(volt * 1000.0);
+                ushort val = (ushort)Math.Round(delay * 1000.0);
                 if (vmStaticData.CheckPortSerial())
                 {
                     this.WaitPatchSetPro3++;
@@ -715,7 +715,7 @@ namespace SyneTia.Forms
         }
         #endregion
 
-        #region Patch Parameter Protect 3
+        #region Patch Parameter Protect 4
         /// <summary>
         /// This is the same reply bookkeeping as btnSetPro3_Result, here for the "Protect 4" group
         /// covering cell voltage difference and temperature difference.
@@ -872,7 +872,7 @@ namespace SyneTia.Forms
         {
             int Result = 1;
 
-            if (!BtnUtility.ConvertTextBox(textBoxDeltaVolt4.Text, out double volt, 0.0, 65.535))
+            if (!BtnUtility.ConvertTextBox(textBoxDeltaVolt4.Text, out double delay, 0.0, 65.535))
             {
                 Result = 0; //错误
                 if (string.IsNullOrEmpty(textBoxDeltaVolt4.Text))
@@ -882,7 +882,7 @@ namespace SyneTia.Forms
             }
             else
             {
-                ushort val = (ushort)Math.Round(volt * 1000.0);
+                ushort val = (ushort)Math.Round(delay * 1000.0);
                 if (vmStaticData.CheckPortSerial())
                 {
                     this.WaitPatchSetPro4++;

@@ -278,36 +278,36 @@ namespace SyneTia.Forms
         private void RequestEventSend(MODBUS_REG startAddr, ushort regValue)
         {
             ModbusRtu modbusRtu = new ModbusRtu();
-            // Register enum values carry an offset of 8192, which is taken off to get the address
-            // sent on the wire. A value below 8192 would wrap round in the ushort cast.
-            modbusRtu.ModbusEventSend((ushort)((int)startAddr - 8192), regValue, (ushort)1);
+            // Register enum values carry an offset of 0x2000, which is taken off to get the address
+            // sent on the wire. A value below 0x2000 would wrap round in the ushort cast.
+            modbusRtu.ModbusEventSend((ushort)((int)startAddr - 0x2000), regValue, 1);
         }
 
         private void RequestEventSend(MODBUS_REG startAddr, ushort[] regValue, ushort len)
         {
             ModbusRtu modbusRtu = new ModbusRtu();
-            // Same 8192 offset as the single-register overload; len is the number of 16-bit
+            // Same 0x2000 offset as the single-register overload; len is the number of 16-bit
             // registers in regValue.
-            modbusRtu.ModbusEventSend((ushort)((int)startAddr - 8192), regValue, len);
+            modbusRtu.ModbusEventSend((ushort)((int)startAddr - 0x2000), regValue, len);
         }
 
         private void RequestEventSend(CANID CanId, byte[] Data, ushort TimeOut, byte DataLen = 8)
         {
             CanComm canComm = new CanComm();
-            int v;
-            ushort b;
+            int resultValue;
+            ushort timeOutCnt;
             // CAN identifier: the command code sits in the upper 16 bits, the unit address times
             // 256 in the next byte, and 128 in the low byte. With command 0x0123 and address 2
             // this gives 0x01230000 + 0x200 + 0x80 = 0x01230280. The address is read from
             // vmStaticData on every send, so changing it takes effect on the next request.
-            uint canid = (uint)(((uint)CanId << 16) + vmStaticData.vmAddress * 256 + 128L);
+            uint canid = (uint)(((uint)CanId << 16) + vmStaticData.vmAddress * 256 + 0x80);
             // If this command already has a result entry, only its second value is passed back to
             // UpdateEventResult; otherwise a new entry is marked with 0 and this call's timeout.
             // This bookkeeping happens before the frame is queued, so a reply arriving right after
             // queuing finds an entry to update.
-            if (vmStaticData.QueryEventResult((int)CanId, out v, out b))
+            if (vmStaticData.QueryEventResult((int)CanId, out resultValue, out timeOutCnt))
             {
-                vmStaticData.UpdateEventResult((int)CanId, b);
+                vmStaticData.UpdateEventResult((int)CanId, timeOutCnt);
             }
             else
             {
@@ -318,7 +318,7 @@ namespace SyneTia.Forms
 
         public void HideProcess()
         {
-            if (vmStaticData.vmNvmIndiaVer == 1)
+            if (vmStaticData.vmNvmIndiaVer == (ushort)DevIndiaVer.E_DEV_INDIA_VER_ON)
             {
                 labelLevle3.Visible = true;
                 textBoxDsgCurHigh3.Visible = true;
