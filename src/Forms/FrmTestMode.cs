@@ -191,7 +191,7 @@ namespace SyneTia.Forms
 
         /// <summary>
         /// Rebuilds the key-logic list in the current language. The item order must match
-        /// KeyValueText in btnEvent_SetKeyLogic, because the selected index picks the key code. A
+        /// KeyLogicCodes in btnEvent_SetKeyLogic, because the selected index picks the key code. A
         /// language that is neither Chinese nor English leaves the list empty.
         /// </summary>
         public void FrmTestMode_ChangeLang()
@@ -448,7 +448,7 @@ namespace SyneTia.Forms
         {
             ModbusRtu curComm = new ModbusRtu();
             // A single-register write: one value, a count of 1.
-            curComm.ModbusEventSend((ushort)((int)startAddr - 0x2000), regValue, (ushort)1);
+            curComm.ModbusEventSend((ushort)((int)startAddr - 0x2000), regValue, 1);
         }
         void RequestEventSend(ModbusRtu.MODBUS_REG startAddr, ushort[] regValue, ushort len)
         {
@@ -465,8 +465,8 @@ namespace SyneTia.Forms
             CanComm curComm = new CanComm();
             uint DataId;
             DataId = (uint)(((((uint)CanId) << 16) + (vmStaticData.vmAddress * 256) + 0x0080));
-            // Clears this command's result slot before sending, so the reply handler does not see
-            // an earlier result.
+            // Registers a pending result entry (value 0, default timeout) for this command before
+            // sending.
             vmStaticData.RemarkEventResult((int)CanId, 0);
             curComm.AddBytesToEventSendBuf(DataId, DataLen, Data);
         }
@@ -481,7 +481,7 @@ namespace SyneTia.Forms
         }
         /// <summary>
         /// Asks the BMS for every setting shown on this page. CAN needs one GET frame per value.
-        /// Serial only raises ShowDataFlag, so the polling elsewhere can refresh the page.
+        /// Serial only sets ShowDataFlag.
         /// </summary>
         public void RequestCanUpdateView()
         {
@@ -701,7 +701,7 @@ namespace SyneTia.Forms
             }
         }
         /// <summary>
-        /// Sets ShowBleVerFlag so that version display can follow the MAC/name.
+        /// Shows vmBlueToothMac in the ID box and sets ShowBleVerFlag.
         /// </summary>
         public void btnEvent_ShowBleMac()
         {
@@ -713,7 +713,7 @@ namespace SyneTia.Forms
         {
             if (vmStaticData.CheckPortSerial())
             {
-                RequestEventSend(MODBUS_REG.E_MODBUS_REG_RESET_BMS, (ushort)1);
+                RequestEventSend(MODBUS_REG.E_MODBUS_REG_RESET_BMS, 1);
             }
             else if (vmStaticData.CheckPortCan())
             {
@@ -725,7 +725,7 @@ namespace SyneTia.Forms
         {
             if (vmStaticData.CheckPortSerial())
             {
-                RequestEventSend(MODBUS_REG.E_MODBUS_REG_SLEEP_BMS, (ushort)1);
+                RequestEventSend(MODBUS_REG.E_MODBUS_REG_SLEEP_BMS, 1);
             }
             else if (vmStaticData.CheckPortCan())
             {
@@ -737,7 +737,7 @@ namespace SyneTia.Forms
         {
             if (vmStaticData.CheckPortSerial())
             {
-                RequestEventSend(MODBUS_REG.E_MODBUS_REG_BAL_TEST, (ushort)1);
+                RequestEventSend(MODBUS_REG.E_MODBUS_REG_BAL_TEST, 1);
             }
             else if (vmStaticData.CheckPortCan())
             {
@@ -783,12 +783,12 @@ namespace SyneTia.Forms
                 {
                     byte[] Data = new byte[8];
                     Data[0] = (byte)(step);
-                    ushort tempData = (ushort)(30000 - (curVal * 10));
+                    ushort rawCur = (ushort)(30000 - (curVal * 10));
                     // BitConverter returns low byte first on a little-endian host. Taking [1] then
                     // [0] puts the high byte first in the frame. For example, 29900 = 0x74CC goes
                     // out as 74 CC.
-                    Data[1] = (byte)BitConverter.GetBytes(tempData)[1];
-                    Data[2] = (byte)BitConverter.GetBytes(tempData)[0];
+                    Data[1] = BitConverter.GetBytes(rawCur)[1];
+                    Data[2] = BitConverter.GetBytes(rawCur)[0];
                     RequestEventSend(CANID.E_CANID_CUR_CALIB, Data);
                 }
                 else
@@ -801,7 +801,7 @@ namespace SyneTia.Forms
 
         public void btnEvent_Set4Result(int result)
         {
-            if (btnSet4ResultFlag != 0 || result == (int)2)
+            if (btnSet4ResultFlag != 0 || result == 2)
             {
                 btnSet4ResultFlag = result;
                 BtnUtility.BtnResultPic(btnSet4Result, result);
@@ -828,10 +828,10 @@ namespace SyneTia.Forms
                 else if (vmStaticData.CheckPortCan())
                 {
                     byte[] Data = new byte[8];
-                    ushort tempData = (ushort)(curVal);
+                    ushort rawVolt = (ushort)(curVal);
                     // High byte first, as for the current calibration.
-                    Data[0] = (byte)BitConverter.GetBytes(tempData)[1];
-                    Data[1] = (byte)BitConverter.GetBytes(tempData)[0];
+                    Data[0] = BitConverter.GetBytes(rawVolt)[1];
+                    Data[1] = BitConverter.GetBytes(rawVolt)[0];
                     RequestEventSend(CANID.E_CANID_VOLT_CALIB, Data);
                 }
                 else
@@ -953,8 +953,7 @@ namespace SyneTia.Forms
             int ret = 1;
             if (vmStaticData.CheckPortSerial())
             {
-                ushort val = 0;
-                val = (ushort)comboBoxInvPort.SelectedIndex;
+                ushort val = (ushort)comboBoxInvPort.SelectedIndex;
                 RequestEventSend(MODBUS_REG.E_MODBUS_REG_INVERTER_PORT, val);
                 val = (ushort)comboBoxInvProtocols.SelectedIndex;
                 RequestEventSend(MODBUS_REG.E_MODBUS_REG_INVERTER_PRO, val);
@@ -968,8 +967,6 @@ namespace SyneTia.Forms
                 Data[1] = (byte)comboBoxInvPort.SelectedIndex;
                 Data[0] = (byte)comboBoxInvProtocols.SelectedIndex;
                 RequestEventSend(CANID.E_CANID_SET_INVERTER_PRO, Data);//CAN协议中的逆变器品牌和逆变器类型放在一起
-                // Each CAN SET in this file is followed by its GET, so the page shows what the
-                // device actually kept.
                 RequestEventSend(CANID.E_CANID_GET_INVERTER_PRO, Data);
             }
             else
@@ -984,9 +981,7 @@ namespace SyneTia.Forms
             int ret = 1;
             if (vmStaticData.CheckPortSerial())
             {
-                ushort val = 0;
-                val = (ushort)comboBoxIronTower.SelectedIndex;
-                RequestEventSend(MODBUS_REG.E_MODBUS_REG_IRON_TOWER, val);
+                RequestEventSend(MODBUS_REG.E_MODBUS_REG_IRON_TOWER, (ushort)comboBoxIronTower.SelectedIndex);
             }
             else if (vmStaticData.CheckPortCan())
             {
@@ -1263,17 +1258,17 @@ namespace SyneTia.Forms
             // The combo index selects the key code: 0 = Disable (0x55), 1 = Discharge (0x5A), 2 =
             // Discharge and sleep (0xA5), 3 = Charge and discharge (0xAA). Indexes above 3 read
             // the zero padding.
-            byte[] KeyValueText = { 0x55, 0x5A, 0xA5, 0xAA, 0x00, 0x00, 0x00, 0x00 };
+            byte[] KeyLogicCodes = { 0x55, 0x5A, 0xA5, 0xAA, 0x00, 0x00, 0x00, 0x00 };
             if (vmStaticData.CheckPortSerial())
             {
                 WaitPatchSetResult2++;
-                RequestEventSend(MODBUS_REG.E_MODBUS_REG_KEY_LOGIC, KeyValueText[comboBoxKeyLogic.SelectedIndex]);
+                RequestEventSend(MODBUS_REG.E_MODBUS_REG_KEY_LOGIC, KeyLogicCodes[comboBoxKeyLogic.SelectedIndex]);
             }
             else if (vmStaticData.CheckPortCan())
             {
                 byte[] Data = new byte[8];
                 WaitPatchSetResult2++;
-                Data[0] = KeyValueText[comboBoxKeyLogic.SelectedIndex];
+                Data[0] = KeyLogicCodes[comboBoxKeyLogic.SelectedIndex];
                 RequestEventSend(CANID.E_CANID_SET_KEY_LOGIC, Data);
                 RequestEventSend(CANID.E_CANID_GET_KEY_LOGIC, Data);
             }
@@ -1540,13 +1535,13 @@ namespace SyneTia.Forms
         {
             if (vmStaticData.CheckPortSerial())
             {
-                RequestEventSend(MODBUS_REG.E_MODBUS_REG_HEAT_START_TEMP, (ushort)(0 + 40));
-                RequestEventSend(MODBUS_REG.E_MODBUS_REG_HEAT_END_TEMP, (ushort)(0 + 40));
+                RequestEventSend(MODBUS_REG.E_MODBUS_REG_HEAT_START_TEMP, 0 + 40);
+                RequestEventSend(MODBUS_REG.E_MODBUS_REG_HEAT_END_TEMP, 0 + 40);
             }
             else if (vmStaticData.CheckPortCan())
             {
                 byte[] Data = new byte[8];
-                Data[0] = (byte)40;
+                Data[0] = 40;
                 RequestEventSend(CANID.E_CANID_SET_HEAT_START_TEMP, Data);
                 RequestEventSend(CANID.E_CANID_GET_HEAT_START_TEMP, Data);
                 RequestEventSend(CANID.E_CANID_SET_HEAT_END_TEMP, Data);
@@ -1556,13 +1551,13 @@ namespace SyneTia.Forms
 
         private void btnIndiaVer_Click(object sender, EventArgs e)
         {
-            ushort ver_flag = 0;
+            ushort ver_flag;
             byte[] Data = new byte[8];
             // Toggles the India-standard flag, based on the value the BMS last reported.
             if(vmStaticData.vmNvmIndiaVer != (ushort)DevIndiaVer.E_DEV_INDIA_VER_ON)
             {
-                ver_flag = 1;
-                Data[0] = 1;
+                ver_flag = (ushort)DevIndiaVer.E_DEV_INDIA_VER_ON;
+                Data[0] = (byte)DevIndiaVer.E_DEV_INDIA_VER_ON;
             }
             else
             {
@@ -1634,12 +1629,12 @@ namespace SyneTia.Forms
         private void btnSet2_Click(object sender, EventArgs e)
         {
             btnEvent_Set2Result(2);
-            int ret1 = btnEvent_SetFanStartTemp();
-            int ret2 = btnEvent_SetHeatStartTemp();
-            int ret3 = btnEvent_SetHeatEndTemp();
-            int ret4 = btnEvent_SetKeyLogic();
-            int ret5 = btnEvent_SetBuzzerBit();
-            if ((ret1 == 0) || (ret2 == 0) || (ret3 == 0) || (ret4 == 0) || (ret5 == 0))
+            int retFanStart = btnEvent_SetFanStartTemp();
+            int retHeatStart = btnEvent_SetHeatStartTemp();
+            int retHeatEnd = btnEvent_SetHeatEndTemp();
+            int retKeyLogic = btnEvent_SetKeyLogic();
+            int retBuzzer = btnEvent_SetBuzzerBit();
+            if ((retFanStart == 0) || (retHeatStart == 0) || (retHeatEnd == 0) || (retKeyLogic == 0) || (retBuzzer == 0))
             {
                 btnEvent_Set2Result(0);
             }

@@ -11,7 +11,7 @@ namespace SyneTia.Model
     }
 
     /// <summary>
-    /// Key logic codes stored on the board (the same codes as KeyValueText in FrmTestMode); any
+    /// Key logic codes stored on the board (the same codes as KeyLogicCodes in FrmTestMode); any
     /// other code, 0x55 included, means disabled.
     /// </summary>
     public enum DevKeyLogic : ushort
