@@ -61,18 +61,18 @@ namespace SyneTia.Forms
             cbCanBoudRate.SelectedIndex = 2;
             // The index matches the order of cbDevType items, so reordering the combo box needs
             // the same change here. Only five of the six slots are filled.
-            m_arrdevtype[0] = 3;
-            m_arrdevtype[1] = 4;
-            m_arrdevtype[2] = 20;
-            m_arrdevtype[3] = 21;
+            m_arrdevtype[0] = CanDrvInterface.VCI_USBCAN1;
+            m_arrdevtype[1] = CanDrvInterface.VCI_USBCAN2;
+            m_arrdevtype[2] = CanDrvInterface.VCI_USBCAN_E_U;
+            m_arrdevtype[3] = CanDrvInterface.VCI_USBCAN_2E_U;
             m_arrdevtype[4] = 1;
             // The index matches the order of cbCanBoudRate items. The default selection of 2 picks
             // the third entry.
-            m_arrCanBaudRate[0] = 0x00160023;
-            m_arrCanBaudRate[1] = 0x001C0011;
-            m_arrCanBaudRate[2] = 0x001C0008;
-            m_arrCanBaudRate[3] = 0x00060007;
-            m_arrCanBaudRate[4] = 0x00060003;
+            m_arrCanBaudRate[0] = CanDrvInterface.bd100;
+            m_arrCanBaudRate[1] = CanDrvInterface.bd125;
+            m_arrCanBaudRate[2] = CanDrvInterface.bd250;
+            m_arrCanBaudRate[3] = CanDrvInterface.bd500;
+            m_arrCanBaudRate[4] = CanDrvInterface.bd1000;
         }
         private void GetPortDeviceName()
         {
@@ -84,13 +84,13 @@ namespace SyneTia.Forms
             using (var searcher = new ManagementObjectSearcher
             ("select * from Win32_PnPEntity where Name like '% (COM%'"))
             {
-                foreach (ManagementObject ports in searcher.Get())
-                    if (ports.Properties["Name"].Value != null)
+                foreach (ManagementObject device in searcher.Get())
+                    if (device.Properties["Name"].Value != null)
                     {
-                        String Name = ports.Properties["Name"].Value.ToString();
-                        int IndexBegin = Name.LastIndexOf("(");
+                        String deviceName = device.Properties["Name"].Value.ToString();
+                        int IndexBegin = deviceName.LastIndexOf("(");
                         //COME放到串口列表
-                        SerialPortName[SerialPortNum++] = Name.Substring(IndexBegin + 1, Name.Length - IndexBegin - 2);
+                        SerialPortName[SerialPortNum++] = deviceName.Substring(IndexBegin + 1, deviceName.Length - IndexBegin - 2);
                     }
             }
         }
@@ -121,7 +121,6 @@ namespace SyneTia.Forms
                 labelTip.Visible = true;
                 btnOpen.Enabled = false;
                 cbSerialNo.Items.Clear();
-                btnOpen.Enabled = false;
             }
         }
         #endregion
@@ -154,7 +153,7 @@ namespace SyneTia.Forms
             _closing = false;
             try
             {
-                m_SerialPort.OpenPort(cbSerialNo.Text.ToString(), Convert.ToInt32(cbSerialBaudRate.Text.ToString()), StopBits.One, (Parity)cbParity.SelectedIndex);
+                m_SerialPort.OpenPort(cbSerialNo.Text, Convert.ToInt32(cbSerialBaudRate.Text), StopBits.One, (Parity)cbParity.SelectedIndex);
                 // Detached first, so a reopen (also the one from the receive handler's catch block)
                 // leaves one handler on the port.
                 m_SerialPort.m_serialPort.DataReceived -= mySerialPort_DataReceived;
@@ -164,7 +163,7 @@ namespace SyneTia.Forms
                 this.Hide();
             }
             //捕获异常信息
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 ExitSerialRecvThread();
                 m_SerialPort.ClosePort();
@@ -180,12 +179,12 @@ namespace SyneTia.Forms
                 }
                 labelTip.Visible = true;
                 m_SerialPort.PostCommSt(false);
-                Console.WriteLine("发生异常：" + e1.ToString());
+                Console.WriteLine("发生异常：" + ex.ToString());
             }
         }
 
         /// <summary>
-        /// ♥♥♥♥♥♥♥♥打开串口♥♣♦♦
+        /// 打开串口
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
@@ -480,10 +479,9 @@ namespace SyneTia.Forms
                 case 7:
                     common.modbusBuf[common.modbusBufCnt] = common.tempbuf[common.Uartwrite + cnt];
                     common.modbusBufCnt++;
-                    byte[] crcvalue = new byte[2];
                     // The CRC is computed over everything except the last two bytes and compared
                     // with them in stored order. Only a match hands a copy of the frame on.
-                    crcvalue = vmUtility.CalcCrc16(common.modbusBuf, common.modbusBufCnt-2);
+                    byte[] crcvalue = vmUtility.CalcCrc16(common.modbusBuf, common.modbusBufCnt-2);
                     if (common.modbusBuf[common.modbusBufCnt-2] == crcvalue[0] && common.modbusBuf[common.modbusBufCnt - 1] == crcvalue[1])
                     {
                         byte[] realData = new byte[common.modbusBufCnt];
@@ -515,8 +513,8 @@ namespace SyneTia.Forms
             // when a close was requested.
             if (m_canDev.bCloseCan)
             {
-                CanComm m_CanComm = new CanComm();
-                m_CanComm.CanCommInit();
+                CanComm canComm = new CanComm();
+                canComm.CanCommInit();
                 //关闭CAN口
                 m_canDev.CloseCan(m_devtype, m_devind, m_canind);
                 m_canDev.bCloseCan = false;
@@ -527,27 +525,27 @@ namespace SyneTia.Forms
             bool IfHasData;
             uint ReceiveId;
             byte dataLen;
-            byte[] receiveData = new byte[8];
-            CanComm m_CanComm = new CanComm();
+            byte[] receiveData;
+            CanComm canComm = new CanComm();
             // This drains every queued frame and then returns. It does not wait for new data.
             do
             {
                 //get buf receive data 
-                IfHasData = m_CanComm.GetBytesToEventReceiveBuf(out ReceiveId, out dataLen, out receiveData);
+                IfHasData = canComm.GetBytesToEventReceiveBuf(out ReceiveId, out dataLen, out receiveData);
                 if (IfHasData)
                 {
                     // Any received CAN frame restarts the silence count that CanPeriodFillMsg uses
                     // to detect a lost link.
                     ReceiveTimeOut = 0;
-                    String rs485_data = BitConverter.ToString(receiveData);
-                    Console.WriteLine(DateTime.Now.TimeOfDay.ToString() +" CAN Rec ---- Id: " + Convert.ToString(ReceiveId, 16) + " ,Data: " + rs485_data);
+                    String hexData = BitConverter.ToString(receiveData);
+                    Console.WriteLine(DateTime.Now.TimeOfDay.ToString() +" CAN Rec ---- Id: " + Convert.ToString(ReceiveId, 16) + " ,Data: " + hexData);
                     m_SerialPort.ProcessRecMsg(ReceiveId, dataLen, receiveData);
                     m_SerialPort.PostCommSt(true);
                 }
             } while (IfHasData);
         }
 
-        uint m_devtype = 21;
+        uint m_devtype = CanDrvInterface.VCI_USBCAN_2E_U;
         uint m_devind;
         uint m_canind;
         uint m_baudRate;
@@ -596,8 +594,8 @@ namespace SyneTia.Forms
             {
                 CanPeriodCount = 0;
                 CanPeriodTimer[4, 1] = 0;
-                CanComm m_CanComm = new CanComm();
-                m_CanComm.AddBytesToEventSendBuf(0x0400FF80u, 0, null);
+                CanComm canComm = new CanComm();
+                canComm.AddBytesToEventSendBuf(0x0400FF80u, 0, null);
             }
             m_SerialPort.CanPostTimeoutMsg(100);
         }
@@ -608,9 +606,9 @@ namespace SyneTia.Forms
             labelCanTip.Visible = false;
         }
 
-        private void EnableComBox(bool b)
+        private void EnableComBox(bool enable)
         {
-            if (b == false)
+            if (enable == false)
             {
                 cbDevType.Enabled = false;
                 cb_DevIndex.Enabled = false;

@@ -15,7 +15,7 @@ namespace SyneTia.Forms
     {
         private bool StartSaveFile = false;
         private string ExcelPath; 
-        private int ExcelColumnIndex = 0;
+        private int ExcelRowCount = 0;
         private int PreLife = 0;
         protected static FrmCommSet frmCommSet;
         private IContainer components = null;
@@ -107,7 +107,7 @@ namespace SyneTia.Forms
         /// </summary>
         private void FrmMain_FormClosed(object sender, FormClosedEventArgs e)
         {
-            if (vmStaticData.vmCommType != 0x00)
+            if (vmStaticData.vmCommType != vmStaticData.eCommType.E_COMM_NONE)
             {
                 frmCommSet.ExitSerialRecvThread();
                 vmStaticData.vmCommType = vmStaticData.eCommType.E_COMM_NONE;
@@ -426,8 +426,8 @@ namespace SyneTia.Forms
         private void menuCommSet_Click(object sender, EventArgs e)
         {
             // The comm settings form is created once and kept in a static field, so closing and
-            // reopening the menu reuses the same instance and its port state. The Gdi-free,
-            // top-level, non-topmost setup lets it sit beside the main window.
+            // reopening the menu reuses the same instance and its port state. The top-level,
+            // non-topmost setup lets it sit beside the main window.
             if (frmCommSet == null)
             {
                 frmCommSet = new FrmCommSet();
@@ -452,8 +452,7 @@ namespace SyneTia.Forms
         /// </summary>
         private void ShowData_SwVersion()
         {
-            string strValue = "";
-            strValue = vmUtility.ByteConvert(vmStaticData.vmNvmSW, vmStaticData.vmNvmSW.Length);
+            string strValue = vmUtility.ByteConvert(vmStaticData.vmNvmSW, vmStaticData.vmNvmSW.Length);
             strValue = strValue.Replace("\0", " ");
             BtnUtility.LabelDataUpdate(this.lblSW, strValue, "");
         }
@@ -462,7 +461,8 @@ namespace SyneTia.Forms
         /// <summary>
         /// Each tick drives the link. Serial sends the next request. CAN first fills the periodic
         /// message and then parses what was received. Only after the link has been driven is the
-        /// live data logged. With no port open, only the status indicator is updated.
+        /// live data logged. With no port open, the status indicator is updated and the CSV file
+        /// is ended.
         /// </summary>
         private void timerComm_Tick(object sender, EventArgs e)
         {            
@@ -485,7 +485,7 @@ namespace SyneTia.Forms
                 // SaveLiveData runs only while a link is open, so a closed link ends the CSV file
                 // here; the next open link starts a new file with its header.
                 StartSaveFile = false;
-                ExcelColumnIndex = 0;
+                ExcelRowCount = 0;
             }
             //密码禁用编辑
             if (vmStaticData.vmIsPwdOk == true)
@@ -968,14 +968,14 @@ namespace SyneTia.Forms
 
         #region 数据打印excel相关
 
-        private void NewExcelHeadCloumn(string ExcelPath)
+        private void NewExcelHeadCloumn(string csvPath)
         {
             string AddString = "";
             List<string> HeadString = new List<string>();
 
             // The header is written only while the row counter is 0. Setting it to 1 afterwards
             // means the counter already includes the header line when data rows start.
-            if (this.ExcelColumnIndex == 0)
+            if (this.ExcelRowCount == 0)
             {
                 if (vmStaticData.CheckLangIsChinese())
                 {
@@ -1054,16 +1054,16 @@ namespace SyneTia.Forms
                     AddString += (str + ",");
                 }
                 AddString += "\r\n";
-                vmUtility.WriteTxtFile(ExcelPath, AddString);
-                ExcelColumnIndex = 1;
+                vmUtility.WriteTxtFile(csvPath, AddString);
+                ExcelRowCount = 1;
             }
         }
 
-        private void AddExcelDataRow(string ExcelPath)
+        private void AddExcelDataRow(string csvPath)
         {
             string AddString = "";
             List<string> LiveData = new List<string>();
-            LiveData.Add(DateTime.Now.ToLongTimeString().ToString());  
+            LiveData.Add(DateTime.Now.ToLongTimeString());  
 
             LiveData.Add(vmStaticData.vmAddress.ToString());
             LiveData.Add(vmStaticData.vmLife.ToString());
@@ -1139,7 +1139,7 @@ namespace SyneTia.Forms
             
             // These two readings are logged as "null" rather than as numbers. The same pair of
             // values is checked again for the ambient temperature below.
-            if(vmStaticData.vmMosTemp == 65495 || vmStaticData.vmMosTemp == 215)
+            if(vmStaticData.vmMosTemp == 0xFFD7 || vmStaticData.vmMosTemp == 215)
             {
                 LiveData.Add("null");
             }
@@ -1148,7 +1148,7 @@ namespace SyneTia.Forms
                 LiveData.Add(vmStaticData.vmMosTemp.ToString());
             }
 
-            if(vmStaticData.vmAmbientTemp == 65495 || vmStaticData.vmAmbientTemp == 215)
+            if(vmStaticData.vmAmbientTemp == 0xFFD7 || vmStaticData.vmAmbientTemp == 215)
             {
                 LiveData.Add("null");
             }
@@ -1160,9 +1160,9 @@ namespace SyneTia.Forms
 
             // Exactly 14 fault-code columns are written, matching the header. vmBatNewError must
             // therefore hold at least 14 entries.
-            for (int cell = 0; cell < 14; cell++)
+            for (int index = 0; index < 14; index++)
             {
-                LiveData.Add(vmStaticData.vmBatNewError[cell].ToString());                
+                LiveData.Add(vmStaticData.vmBatNewError[index].ToString());                
             }
             LiveData.Add(vmStaticData.vmBatCycleCount.ToString());
             LiveData.Add(vmStaticData.vmDiSt.ToString());
@@ -1173,10 +1173,10 @@ namespace SyneTia.Forms
                 AddString += (str + ",");
             }
             AddString += "\r\n";
-            vmUtility.WriteTxtFile(ExcelPath, AddString);
+            vmUtility.WriteTxtFile(csvPath, AddString);
             // The counter goes up once per data row, and this is what the rollover limit in
             // SaveLiveData compares against.
-            ExcelColumnIndex++;
+            ExcelRowCount++;
         }
         
         /*数据打印excel*/
@@ -1185,7 +1185,7 @@ namespace SyneTia.Forms
             // This runs on every tick that has an open port, not only when a row is logged. The
             // India label and the hidden progress views are therefore refreshed about as often as
             // the timer fires.
-            if(vmStaticData.vmNvmIndiaVer == 1)
+            if(vmStaticData.vmNvmIndiaVer == (ushort)DevIndiaVer.E_DEV_INDIA_VER_ON)
             {   
                 this.lblIndia.Visible=true;
             }
@@ -1204,7 +1204,7 @@ namespace SyneTia.Forms
             if (StartSaveFile == false && vmStaticData.CheckPortNull() != true)
             {
                 DateTime dt = DateTime.Now;
-                string strDate = DateTime.Now.ToLongDateString().ToString();
+                string strDate = DateTime.Now.ToLongDateString();
                 // The file name is the long date followed by hour_minute_second with no zero
                 // padding; for example 9:05:03 gives "9_5_3". The path is relative to the working
                 // directory, under SaveData.
@@ -1227,9 +1227,9 @@ namespace SyneTia.Forms
             // ticks, so the "24 hours" holds only if one row is written per second. Once the limit
             // is passed, or the port closes, the next tick that finds a port open starts a new
             // file with a new header.
-            if (vmStaticData.CheckPortNull() == true || ExcelColumnIndex > 1440*60)// 24小时
+            if (vmStaticData.CheckPortNull() == true || ExcelRowCount > 1440*60)// 24小时
             {
-                ExcelColumnIndex = 0;
+                ExcelRowCount = 0;
                 StartSaveFile = false;
             }  
        
