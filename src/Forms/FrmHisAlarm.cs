@@ -38,7 +38,7 @@ namespace SyneTia.Forms
         protected List<ListViewItem> myCache { get; private set; } = new List<ListViewItem>();
         #region Excel数据
         string ExcelPath;
-        int ExcelColumnIndex;
+        int ExcelRowCount;
         #endregion
         #region 事件请求
         /// <summary>
@@ -68,12 +68,12 @@ namespace SyneTia.Forms
             // Frame id layout: CanId in the upper bits, the device address in bits 8-15, 0x80 in
             // the low byte. CanId 0x12 at address 1 gives 0x120180. The address must stay at or
             // below 255 or it spills into the CanId field.
-            uint curEventCmdId = (uint)(((uint)CanId * 65536) + vmStaticData.vmAddress * 256 + 0x80);
+            uint curEventCmdId = (uint)(((uint)CanId * 0x10000) + vmStaticData.vmAddress * 256 + 0x80);
 
             // The result entry for this id is set up before the frame is queued.
-            if (vmStaticData.QueryEventResult((int)CanId, out int out_time, out ushort out_result))
+            if (vmStaticData.QueryEventResult((int)CanId, out int resultValue, out ushort timeOutCnt))
             {
-                vmStaticData.UpdateEventResult((int)CanId, out_result);
+                vmStaticData.UpdateEventResult((int)CanId, timeOutCnt);
             }
             else
             {
@@ -168,15 +168,15 @@ namespace SyneTia.Forms
         #region  Excel
 
         /// <summary>
-        /// Writes the header only while ExcelColumnIndex is 0. btnRead_Click resets it, so each
+        /// Writes the header only while ExcelRowCount is 0. btnRead_Click resets it, so each
         /// file gets one header. Any language other than Chinese gets English names here. Keep the
         /// names in the same order as the data rows.
         /// </summary>
-        private void NewExcelHeadCloumn(string ExcelPath)
+        private void NewExcelHeadCloumn(string csvPath)
         {
             string msg = "";
             List<string> excelColumnName = new List<string>();
-            if (ExcelColumnIndex == 0)
+            if (ExcelRowCount == 0)
             {
                 if (vmStaticData.CheckLangIsChinese())
                 {
@@ -251,28 +251,28 @@ namespace SyneTia.Forms
                     msg += str + ",";
                 }
                 msg += "\r\n";
-                vmUtility.WriteTxtFile(ExcelPath, msg);
-                ExcelColumnIndex = 1;
+                vmUtility.WriteTxtFile(csvPath, msg);
+                ExcelRowCount = 1;
             }
         }
 
         /// <summary>
         /// Values are written unquoted, so a comma or line break inside one would shift the columns
-        /// that follow. ExcelColumnIndex counts the header plus the rows written.
+        /// that follow. ExcelRowCount counts the header plus the rows written.
         /// </summary>
-        private void AddExcelDataRow(string ExcelPath)
+        private void AddExcelDataRow(string csvPath)
         {
             string Msg = "";
             Msg += vmStaticData.vmCurAlarmNo.ToString() + ",";
-            // Only the 55 slots the header names (ParseEventAlarm fills 0-54); the rest of
-            // vmAlarmList holds leftovers.
+            // Only the 55 slots the header names (ParseEventAlarm fills 0-54); slots 55-69 are
+            // never filled.
             for (int i = 0; i < 55; i++)
             {
                 Msg += vmStaticData.vmAlarmList[i] + ",";
             }
             Msg += "\r\n";
-            vmUtility.WriteTxtFile(ExcelPath, Msg);
-            ExcelColumnIndex++;
+            vmUtility.WriteTxtFile(csvPath, Msg);
+            ExcelRowCount++;
         }
         #endregion
 
@@ -294,7 +294,6 @@ namespace SyneTia.Forms
         private void ShowAlarmList()
         {
 
-            string Msg = "";
             var newItem = new ListViewItem();
             // Odd record numbers get a white background and even ones light grey.
             if (vmStaticData.vmCurAlarmNo % 2 == 1)
@@ -304,14 +303,13 @@ namespace SyneTia.Forms
             }
             else
             {
-                newItem.BackColor = Color.FromArgb(247, 247, 247); ;
+                newItem.BackColor = Color.FromArgb(247, 247, 247);
                 newItem.ForeColor = Color.FromArgb(0, 120, 240);
             }
             newItem.Text = vmStaticData.vmCurAlarmNo.ToString();
             foreach (string str in vmStaticData.vmAlarmList)
             {
                 newItem.SubItems.Add(str);
-                Msg = Msg + str + "\t,";
             }
             // Order matters: show the row and save it, then advance the number, then request the
             // next record. Advancing first would label and save the row under the next number.
@@ -497,9 +495,9 @@ namespace SyneTia.Forms
         private void btnRead_Click(object sender, EventArgs e)
         {
             listViewHis.Items.Clear();
-            vmStaticData.vmCurAlarmNo = (ushort)1;
+            vmStaticData.vmCurAlarmNo = 1;
             // A read always asks for 400 records.
-            vmStaticData.vmNbrOfAlarm = (ushort)400;
+            vmStaticData.vmNbrOfAlarm = 400;
             vmStaticData.vmAlarmStopFlag = false;
             RequestHisEventAlarm(vmStaticData.vmCurAlarmNo);
             if (vmStaticData.CheckLangIsChinese())
@@ -512,12 +510,12 @@ namespace SyneTia.Forms
             }
 
             DateTime NowDate = System.DateTime.Now;
-            string strDate = System.DateTime.Now.ToLongDateString().ToString();
+            string strDate = System.DateTime.Now.ToLongDateString();
             // The name is the culture's long date followed by unpadded hour_minute_second, so
             // 14:05:09 ends in "14_5_9.csv". HisData is relative to the current directory.
             ExcelPath = "HisData\\" + strDate + NowDate.Hour.ToString() + "_" + NowDate.Minute.ToString() + "_" + NowDate.Second.ToString() + ".csv";
             // Resetting this to 0 makes NewExcelHeadCloumn write the header into the new file.
-            ExcelColumnIndex = 0;
+            ExcelRowCount = 0;
             vmUtility.NewCsvFile(ExcelPath);
             this.NewExcelHeadCloumn(ExcelPath);
 

@@ -25,8 +25,8 @@ namespace SyneTia.Forms
         /// </summary>
         public void FrmLiveData_CellVRefresh()
         {
-            // Clearing all 24 labels is needed because ShowData_CellV writes only up to vmVoltNum
-            // and never clears the labels above it.
+            // ShowData_CellV calls this before writing because it writes only up to vmVoltNum,
+            // so clearing all 24 labels leaves the ones above that count blank.
             lblCellV1.Text = string.Empty;
             lblCellV2.Text = string.Empty;
             lblCellV3.Text = string.Empty;
@@ -902,17 +902,15 @@ namespace SyneTia.Forms
         {
             ShowConnectSt();
 
-            Image image1 = Resources.CommStatus1;
-            Image image2 = Resources.CommStatus2;
             // The button picture and text colour follow vmIsPwdOk on every update.
             if (vmStaticData.vmIsPwdOk)
             {
-                btnManageStatus.BackgroundImage = image2;
+                btnManageStatus.BackgroundImage = Resources.CommStatus2;
                 btnManageStatus.ForeColor = Color.White;
             }
             else
             {
-                btnManageStatus.BackgroundImage = image1;
+                btnManageStatus.BackgroundImage = Resources.CommStatus1;
                 btnManageStatus.ForeColor = Color.FromArgb(0, 120, 240);
             }
 
@@ -1016,7 +1014,7 @@ namespace SyneTia.Forms
             BtnUtility.LabelDataUpdate(lblMosT, vmStaticData.vmMosTemp.ToString(), "℃");
 
             //环境温度显示
-            if (((UInt16)215 != vmStaticData.vmAmbientTemp) && ((UInt16)0xFFD7 != vmStaticData.vmAmbientTemp))
+            if ((215 != vmStaticData.vmAmbientTemp) && (0xFFD7 != vmStaticData.vmAmbientTemp))
             {
                 // The ambient temperature is shown only when the value is neither 215 nor 0xFFD7;
                 // either value hides both the label and its caption.

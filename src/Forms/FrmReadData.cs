@@ -60,25 +60,25 @@ namespace SyneTia.Forms
         private void RequestEventSend(CANID CanId,byte[] Data,byte DataLen=8)
         {
             CanComm can= new CanComm();
-            ushort EventResult;
-            int key;
-            uint setid;
+            ushort timeOutCnt;
+            int resultValue;
+            uint canId;
             // Packs the extended CAN id: the request id from bit 16 up, the pack address in bits 8
             // to 15, and 0x80 in the low byte. For example, id value 5 with address 3 gives
             // 0x050380. The address must fit in one byte, or it carries into the id field.
-            setid = (uint)CanId * 0x10000 + (uint)vmStaticData.vmAddress * 0x0100 + 0x80;
+            canId = (uint)CanId * 0x10000 + (uint)vmStaticData.vmAddress * 0x0100 + 0x80;
             // Every outgoing CAN request first needs an entry in the event-result table. An
-            // existing entry is refreshed with the result it already holds. A new one is
-            // registered with result 0 and the value 2000.
-            if (vmStaticData.QueryEventResult((int)CanId, out key, out EventResult))
+            // existing entry is refreshed with the time-out it already holds. A new one is
+            // registered with result 0 and a 2000 ms time-out.
+            if (vmStaticData.QueryEventResult((int)CanId, out resultValue, out timeOutCnt))
             {
-                vmStaticData.UpdateEventResult((int)CanId, EventResult);
+                vmStaticData.UpdateEventResult((int)CanId, timeOutCnt);
             }
             else
                 vmStaticData.RemarkEventResult((int)CanId, 0, 2000);
             // The frame is queued only after its result entry is prepared, so the reply for this
             // id always finds an entry.
-            can.AddBytesToEventSendBuf(setid, DataLen, Data);
+            can.AddBytesToEventSendBuf(canId, DataLen, Data);
         }
         /// <summary>
         /// Requests the hardware, software and protocol version strings, each with an all-zero
@@ -95,7 +95,7 @@ namespace SyneTia.Forms
         {
             // The level-3 discharge-current row and its captions are shown only when vmNvmIndiaVer
             // is exactly 1. Any other value hides them.
-            if (vmStaticData.vmNvmIndiaVer == 1)
+            if (vmStaticData.vmNvmIndiaVer == (ushort)DevIndiaVer.E_DEV_INDIA_VER_ON)
             {
                 lblDsgCurSet3.Visible = true;
                 labelLevle3Delay.Visible = true;
@@ -511,17 +511,17 @@ namespace SyneTia.Forms
         }
         public void ShowData_MakeDate()
         {
-            string s1;
+            string makeDate;
             // Element 0 is printed as is, and month and day are padded to two digits. For example,
             // 24, 3, 7 gives "240307".
-            s1 = vmStaticData.vmNvmMakeDate[0].ToString();
+            makeDate = vmStaticData.vmNvmMakeDate[0].ToString();
             if (vmStaticData.vmNvmMakeDate[1] >= 10)
-                s1 += vmStaticData.vmNvmMakeDate[1].ToString();
-            else s1 += "0" + vmStaticData.vmNvmMakeDate[1].ToString();
+                makeDate += vmStaticData.vmNvmMakeDate[1].ToString();
+            else makeDate += "0" + vmStaticData.vmNvmMakeDate[1].ToString();
             if (vmStaticData.vmNvmMakeDate[2] >= 10)
-                s1 += vmStaticData.vmNvmMakeDate[2].ToString();
-            else s1 += "0" + vmStaticData.vmNvmMakeDate[2].ToString();
-            BtnUtility.LabelDataUpdate(lblMakeDate, s1);
+                makeDate += vmStaticData.vmNvmMakeDate[2].ToString();
+            else makeDate += "0" + vmStaticData.vmNvmMakeDate[2].ToString();
+            BtnUtility.LabelDataUpdate(lblMakeDate, makeDate);
         }
         public void ShowData_BatCode()
         {
@@ -868,7 +868,7 @@ namespace SyneTia.Forms
         /// </summary>
         public void ShowData2()
         {
-            string str = "";
+            string str;
             BtnUtility.LabelDataUpdate(lblSoc, vmStaticData.vmSoc.ToString());
             // The pack reports the year as an offset from 2000. Fields are not zero-padded, so 24,
             // 3, 7, 9, 5, 2 shows as "2024/3/7 9:5:2".
@@ -879,11 +879,11 @@ namespace SyneTia.Forms
             str += vmStaticData.vmRtc[4].ToString() + ":";
             str += vmStaticData.vmRtc[5].ToString();
             BtnUtility.LabelDataUpdate(lblRtc, str);
-            // Holds the pack's position within the hour in seconds, not minutes. For example,
-            // minute 12 and second 30 give 750.
-            int TmpMin = vmStaticData.vmRtc[4] * 60 + vmStaticData.vmRtc[5];
-            // Asks for the version strings once per form instance, on the first CAN refresh. The
-            // shown code only ever sets this flag to true.
+            // The pack's position within the hour in seconds. For example, minute 12 and second
+            // 30 give 750.
+            int secOfHour = vmStaticData.vmRtc[4] * 60 + vmStaticData.vmRtc[5];
+            // Asks for the version strings once per form instance, on the first CAN refresh.
+            // Nothing resets this flag.
             if (RequestSwVerFlag == false && vmStaticData.CheckPortCan() == true)
             {
                 RequestSwVerFlag = true;
@@ -897,8 +897,8 @@ namespace SyneTia.Forms
                 timeNow.Month != vmStaticData.vmRtc[1] ||
                 timeNow.Day != vmStaticData.vmRtc[2] ||
                 timeNow.Hour != vmStaticData.vmRtc[3] ||
-                TmpMin > (timeNow.Minute * 60 + timeNow.Second + 5)
-                || TmpMin < (timeNow.Minute * 60 + timeNow.Second - 5))
+                secOfHour > (timeNow.Minute * 60 + timeNow.Second + 5)
+                || secOfHour < (timeNow.Minute * 60 + timeNow.Second - 5))
             {
                 // When both port checks are true, CAN wins and the Modbus write is skipped.
                 if (vmStaticData.CheckPortCan() == true)

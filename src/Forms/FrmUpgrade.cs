@@ -44,10 +44,10 @@ namespace SyneTia.Forms
         /// </summary>
         private int binFileCurLine; //文件内当前行
         /// <summary>
-        /// Despite the name this is a plain byte sum, not an XOR, recomputed by FillRichText. A 100
-        /// KB image of 0xFF bytes sums to 102400 * 255 = 26112000, which still fits in an int.
+        /// Recomputed by FillRichText. A 100 KB image of 0xFF bytes sums to 102400 * 255 =
+        /// 26112000, which still fits in an int.
         /// </summary>
-        private int binXorSum = 0; //文件xor校验和
+        private int binByteSum = 0; //文件字节和
         /// <summary>
         /// The running upgrade thread; a thread that is no longer this one leaves its loop.
         /// </summary>
@@ -161,7 +161,7 @@ namespace SyneTia.Forms
         private bool RequestEventSend(Comm.ModbusRtu.MODBUS_REG startAddr, ushort[] regValue, ushort len)
         {
             Comm.ModbusRtu modbusObj = new Comm.ModbusRtu();
-            // The register enum values appear to be offset by 0x2000 from the Modbus address sent
+            // The register enum values are offset by 0x2000 from the Modbus address sent
             // on the wire, so that offset is removed here.
             return modbusObj.ModbusEventSend((ushort)((uint)startAddr - 0x2000), regValue, len);
         }
@@ -195,10 +195,10 @@ namespace SyneTia.Forms
             // upgrade thread reads those values.
             binSwVersion = GetSwVersionByBin();
 
-            binXorSum = 0;
+            binByteSum = 0;
             for (int i = 0; i < binBytes.Length; i++)
             {
-                binXorSum += binBytes[i];
+                binByteSum += binBytes[i];
             }
             btnProgress.Text = "0";
         }
@@ -266,7 +266,7 @@ namespace SyneTia.Forms
         /// </summary>
         private string GetUpgradeFailedCause(int cause)
         {
-            string failedMsg = "";
+            string failedMsg;
 
             switch (cause)
             {
@@ -320,24 +320,24 @@ namespace SyneTia.Forms
             uint canId = (uint)(0x10000 + vmStaticData.vmAddress * 256 + 0x80);
             ushort eventId = 0x1001;
             byte[] buff = new byte[8];
-            int eventIndex;
-            ushort eventValue;
+            int resultValue;
+            ushort timeOutCnt;
 
             // Arms the reply tracker for event 0x1001 with a 5000 ms timeout, or refreshes an
             // entry that already exists, before the request goes out.
-            if (vmStaticData.QueryEventResult(eventId, out eventIndex, out eventValue) == true)
+            if (vmStaticData.QueryEventResult(eventId, out resultValue, out timeOutCnt) == true)
             {
-                vmStaticData.UpdateEventResult(eventId, eventValue);
+                vmStaticData.UpdateEventResult(eventId, timeOutCnt);
             }
             else
             { vmStaticData.RemarkEventResult(eventId, 0, 5000); }
             {
                 // The sum is sent big-endian across bytes 0-3, followed by the first four version
                 // bytes.
-                buff[0] = (byte)((uint)binXorSum >> 24); //bin前三部分的xor和
-                buff[1] = (byte)((uint)binXorSum >> 16);
-                buff[2] = (byte)((uint)binXorSum >> 8);
-                buff[3] = (byte)(binXorSum);
+                buff[0] = (byte)((uint)binByteSum >> 24); //bin文件字节和
+                buff[1] = (byte)((uint)binByteSum >> 16);
+                buff[2] = (byte)((uint)binByteSum >> 8);
+                buff[3] = (byte)(binByteSum);
                 buff[4] = binSwVersion[0];
                 buff[5] = binSwVersion[1];
                 buff[6] = binSwVersion[2];
@@ -444,9 +444,9 @@ namespace SyneTia.Forms
                 binFileCurLine++;
 
                 //Event 33
-                byte[] swVersion = vmUtility.CalcCrc16(buff, 256);
-                eventBuf[0] = swVersion[0];
-                eventBuf[1] = swVersion[1];
+                byte[] crc = vmUtility.CalcCrc16(buff, 256);
+                eventBuf[0] = crc[0];
+                eventBuf[1] = crc[1];
                 canId = (uint)(0x40000 + vmStaticData.vmAddress * 256 + 0x80);
                 canObj.AddBytesToEventSendBuf(canId, 8, eventBuf);
                 Thread.Sleep(40);
@@ -481,7 +481,7 @@ namespace SyneTia.Forms
                 // On cause 0x08, sending resumes from the block index the board reported in
                 // UpgradeFailedAddr, for up to nine retries. After that the step is left unchanged
                 // and sending simply continues.
-                if (indexL == 0x08) //校验错误，传输第eventIndex帧出现crc16校验错误
+                if (indexL == 0x08) //校验错误，传输第UpgradeFailedAddr帧出现crc16校验错误
                 {
                     if (++binReSendCnt < 10)
                     {
@@ -521,14 +521,14 @@ namespace SyneTia.Forms
             uint canId = (uint)(0x60000 + vmStaticData.vmAddress * 256 + 0x80);
             ushort eventId = 0x1006;
             byte[] buff = new byte[8];
-            int eventIndex;
-            ushort eventValue;
+            int resultValue;
+            ushort timeOutCnt;
 
             // Arms the reply tracker for event 0x1006 with a 2000 ms timeout before sending the
             // all-zero finish frame.
-            if (vmStaticData.QueryEventResult(eventId, out eventIndex, out eventValue) == true)
+            if (vmStaticData.QueryEventResult(eventId, out resultValue, out timeOutCnt) == true)
             {
-                vmStaticData.UpdateEventResult(eventId, eventValue);
+                vmStaticData.UpdateEventResult(eventId, timeOutCnt);
             }
             else { vmStaticData.RemarkEventResult(eventId, 0, 2000); }
             {
@@ -662,9 +662,9 @@ namespace SyneTia.Forms
         {
             ushort[] regValue = new ushort[4];
             // The 32-bit sum is split into a high word and a low word. For example, 26112000
-            // (0x018E6000) is sent as 0x018E and 0x6000.
-            regValue[0] = (ushort)(binXorSum / 65536); //bin前三部分的xor和，16+16bit
-            regValue[1] = (ushort)(binXorSum % 65536);
+            // (0x018E7000) is sent as 0x018E and 0x7000.
+            regValue[0] = (ushort)(binByteSum / 65536); //bin文件字节和，16+16bit
+            regValue[1] = (ushort)(binByteSum % 65536);
             regValue[2] = vmUtility.ConvertUint16(binSwVersion, 0);
             regValue[3] = vmUtility.ConvertUint16(binSwVersion, 2);
             RequestEventSend(Comm.ModbusRtu.MODBUS_REG.E_MODBUS_REG_UPGRADE_REQUEST, regValue, 4);
@@ -741,8 +741,8 @@ namespace SyneTia.Forms
                 }
                 regValue[2 + i] = vmUtility.ConvertUint16(buff, i * 2);
             }
-            byte[] swVersion = vmUtility.CalcCrc16(buff, 256);
-            regValue[130] = vmUtility.ConvertUint16(swVersion, 0);
+            byte[] crc = vmUtility.CalcCrc16(buff, 256);
+            regValue[130] = vmUtility.ConvertUint16(crc, 0);
             bool ret = RequestEventSend(Comm.ModbusRtu.MODBUS_REG.E_MODBUS_REG_UPGRADE_SEND, regValue, 131);
             // The block index only moves forward when the send call reports success. Otherwise the
             // same block is sent again on the next pass.
@@ -880,12 +880,11 @@ namespace SyneTia.Forms
                     vmStaticData.vmUpgradeStep = 0;
                     binFilePath = open.FileName;
                     Console.WriteLine(DateTime.Now.TimeOfDay.ToString() + "============  打开bin文件: " + binFilePath);
-                    var fileName = File.OpenRead(binFilePath);
-                    using (BinaryReader objBinaryReader = new BinaryReader(fileName, Encoding.UTF8))
+                    var fileStream = File.OpenRead(binFilePath);
+                    using (BinaryReader objBinaryReader = new BinaryReader(fileStream, Encoding.UTF8))
                     {
-                        binBytes = objBinaryReader.ReadBytes((Int32)fileName.Length);
-                        // Rounds up to whole 256-byte blocks; the "/ 1" has no effect.
-                        binFileLine = (int)(Math.Ceiling((double)binBytes.Length / 1 / 256));
+                        binBytes = objBinaryReader.ReadBytes((Int32)fileStream.Length);
+                        binFileLine = (int)(Math.Ceiling((double)binBytes.Length / 256));
                         FillRichText();
                     }
 
@@ -905,7 +904,7 @@ namespace SyneTia.Forms
                     Thread thread = upgradeThread;
                     upgradeThread = null;
                     if (thread != null) { thread.Join(); } //等待线程结束
-                    // Runs before the thread starts, so the worker reads the finished binXorSum
+                    // Runs before the thread starts, so the worker reads the finished binByteSum
                     // and BIN_OFFSET_ADDR.
                     FillRichText();
                     vmStaticData.vmUpgradeStep = 1;
@@ -927,24 +926,24 @@ namespace SyneTia.Forms
 
         private void ListBoxUpgrade_MeasureItem(object sender, MeasureItemEventArgs e)
         {
-            ListBox listBoxUpgrade = sender as ListBox;
+            ListBox listBox = sender as ListBox;
             if (e.Index < 0)
             {
                 return;
             }
 
-            string text = Convert.ToString(listBoxUpgrade.Items[e.Index]);
-            Size size = TextRenderer.MeasureText(text, listBoxUpgrade.Font, listBoxUpgrade.Size, TextFormatFlags.WordBreak);
+            string text = Convert.ToString(listBox.Items[e.Index]);
+            Size size = TextRenderer.MeasureText(text, listBox.Font, listBox.Size, TextFormatFlags.WordBreak);
 
             e.ItemWidth = size.Width;
             // Adds 10 px of padding above and below the text.
-            e.ItemHeight = size.Height + 20;  //20 表示listbox的内边距，上下边距为10
+            e.ItemHeight = size.Height + 2 * ITEM_PADDING;  //20 表示listbox的内边距，上下边距为10
         }
 
         //只有在设置ListBox的DrawMode以后：1、ItemHeight失去意义，2、当执行ListBox.Add，页面刷新，它会自动执行该函数
         private void ListBoxUpgrade_DrawItem(object sender, DrawItemEventArgs e)
         {
-            ListBox listBoxUpgrade = sender as ListBox;
+            ListBox listBox = sender as ListBox;
 
             // If the index is < 0 indicates no item.
             if (e.Index < 0)
@@ -960,7 +959,7 @@ namespace SyneTia.Forms
             Graphics g = e.Graphics;
             Rectangle r = e.Bounds;
             Rectangle listBoxBounds = new Rectangle(r.X, r.Y + ITEM_PADDING, r.Width, r.Height);
-            string text = Convert.ToString(listBoxUpgrade.Items[e.Index]);
+            string text = Convert.ToString(listBox.Items[e.Index]);
             TextRenderer.DrawText(g, text, e.Font, listBoxBounds, e.ForeColor, TextFormatFlags.WordBreak);
             g.DrawRectangle(Pens.Blue, r);
         }
@@ -990,7 +989,7 @@ namespace SyneTia.Forms
                     {
                         binBytes = File.ReadAllBytes(filePath);
                         binFilePath = filePath;
-                        binFileLine = (int)(Math.Ceiling((double)binBytes.Length / 1 / 256));
+                        binFileLine = (int)(Math.Ceiling((double)binBytes.Length / 256));
                         FillRichText();
                     }
                     catch (Exception ex)
