@@ -18,7 +18,7 @@ using static SyneTia.Tests.TestSupport;
 
 namespace SyneTia.Tests
 {
-    /// <summary>The comm window's jobs and the link status, through FrmMain as the user opens a link.</summary>
+    /// <summary>What the comm window does and the link status, through FrmMain as the user opens a link.</summary>
     public class CommTests : IDisposable
     {
         readonly FrmMain main = new FrmMain();

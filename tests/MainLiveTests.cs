@@ -15,7 +15,7 @@ using static SyneTia.Tests.TestSupport;
 
 namespace SyneTia.Tests
 {
-    /// <summary>The main window's and the live page's jobs, through FrmMain as the program joins them.</summary>
+    /// <summary>What the main window and the live page do, through FrmMain as the program joins them.</summary>
     public class MainLiveTests : IDisposable
     {
         readonly FrmMain main = new FrmMain();
@@ -28,7 +28,7 @@ namespace SyneTia.Tests
             vmStaticData.vmAddress = 1;
             vmStaticData.vmCommType = vmStaticData.eCommType.E_COMM_NONE;
             vmStaticData.vmIsPwdOk = false;
-            Array.Clear(vmStaticData.vmBatNewError, 0, 14);
+            Array.Clear(vmStaticData.vmBatNewError, 0, vmStaticData.vmBatNewError.Length);
             Get<System.Windows.Forms.Timer>(main, "timerComm").Enabled = false; // ticks are run by hand
             live = Get<FrmLiveData>(main, "frmLiveData_Vrb");
             live.FrmLiveData_Refresh();
@@ -205,7 +205,7 @@ namespace SyneTia.Tests
             Assert.Equal("", Text("lblSop"));
             Assert.Equal("", Text("lblNbrOfV"));
             var ids = new System.Collections.Generic.List<uint>();
-            while (new CanComm().GetBytesToEventSendBuf(out uint id, out byte len, out byte[] data))
+            while (new CanComm().GetBytesToEventSendBuf(out uint id, out _, out _))
             {
                 ids.Add(id);
             }

@@ -15,7 +15,7 @@ using static SyneTia.Tests.TestSupport;
 
 namespace SyneTia.Tests
 {
-    /// <summary>The read page's and the write page's jobs, through FrmMain as the program joins them.</summary>
+    /// <summary>What the read page and the write page do, through FrmMain as the program joins them.</summary>
     public class ReadWriteTests : IDisposable
     {
         readonly FrmMain main = new FrmMain();
@@ -105,7 +105,7 @@ namespace SyneTia.Tests
         static List<Tuple<uint, byte[]>> SentCan()
         {
             List<Tuple<uint, byte[]>> l = new List<Tuple<uint, byte[]>>();
-            while (new CanComm().GetBytesToEventSendBuf(out uint id, out byte len, out byte[] data))
+            while (new CanComm().GetBytesToEventSendBuf(out uint id, out _, out byte[] data))
             {
                 l.Add(Tuple.Create(id, data));
             }

@@ -16,7 +16,7 @@ using static SyneTia.Tests.TestSupport;
 namespace SyneTia.Tests
 {
     /// <summary>
-    /// The test page's jobs as FrmMain joins them: the page queues its requests in ModbusRtu / CanComm, the
+    /// What the test page does as FrmMain joins it: the page queues its requests in ModbusRtu / CanComm, the
     /// board's replies go to SerialComm, whose messages reach FrmMain.DefWndProc and the page. The test plays
     /// the board and the user (the page's own click handlers).
     /// </summary>
@@ -67,7 +67,7 @@ namespace SyneTia.Tests
         static List<string> CanSent()
         {
             var sent = new List<string>();
-            while (new CanComm().GetBytesToEventSendBuf(out uint id, out byte len, out byte[] data))
+            while (new CanComm().GetBytesToEventSendBuf(out uint id, out _, out byte[] data))
             {
                 sent.Add(id.ToString("X8") + " " + BitConverter.ToString(data));
             }

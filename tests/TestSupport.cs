@@ -11,7 +11,7 @@ using SyneTia.ViewModel;
 
 namespace SyneTia.Tests
 {
-    /// <summary>What the job tests share: private fields, the message loop, Modbus frames and the program's pictures.</summary>
+    /// <summary>What the tests share: private fields, the message loop, Modbus frames and the program's pictures.</summary>
     static class TestSupport
     {
         public const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;

@@ -166,8 +166,7 @@ namespace SyneTia.ViewModel
         /// </summary>
         public static void RemarkEventResult(int ResultId, int ResultValue, ushort time = 1000)
         {
-            EventResult ER = new EventResult(ResultId, ResultValue, time);
-            vmEventResult.Add(ER);
+            vmEventResult.Add(new EventResult(ResultId, ResultValue, time));
         }
 
         /// <summary>
@@ -176,7 +175,7 @@ namespace SyneTia.ViewModel
         /// </summary>
         public static bool QueryEventResult(int ResultId, out int val, out ushort time)
         {
-            bool RunningFlag = false;
+            bool found = false;
             val = -1;
             time = 0;
             foreach (EventResult ev in vmEventResult)
@@ -185,11 +184,11 @@ namespace SyneTia.ViewModel
                 {
                     val = ev.ResultValue;
                     time = ev.TimeOutCnt;
-                    RunningFlag = true;
+                    found = true;
                     break;
                 }
             }
-            return RunningFlag;
+            return found;
         }
 
         /// <summary>
@@ -798,21 +797,21 @@ namespace SyneTia.ViewModel
         /// </summary>
         public static string GetAlarmStr(int fault_id)
         {
-            string str = " ";
+            string str;
             // A low byte below 100 makes seq negative, and the range check then rejects it.
             int seq = fault_id % 256 - 100;
-            int cAccident = fault_id / 256;
+            int level = fault_id / 256;
             // This is the fallback when nothing matches: the raw low byte as a number. It covers
             // levels outside 1..3 and codes from 168 through 251, which fall between the bit range
             // and the special range.
             str = (fault_id % 256).ToString();
             // Only levels 1..3 are decoded, for every table, including FaultBit and
             // FaultSpecialBit. So a bit or special alarm with level 0 is shown as its number.
-            if (cAccident >= 1 && cAccident <= 3 && seq >= 0)
+            if (level >= 1 && level <= 3 && seq >= 0)
             {
                 if (seq < 22)
                 {
-                    str = FaultByte[seq, cAccident];
+                    str = FaultByte[seq, level];
                 }
                 else if (seq < (22 + 46))
                 {
@@ -843,7 +842,7 @@ namespace SyneTia.ViewModel
             vmAlarmList[0] = strTime;
 
             // The id's low byte comes from byte 6. Its level comes from the high nibble of byte 7.
-            // Example: byte 6 = 101 and byte 7 = 0x21 give 1*256 + 101, which decodes as level 1
+            // Example: byte 6 = 101 and byte 7 = 0x11 give 1*256 + 101, which decodes as level 1
             // and sequence 1.
             string strInfo = GetAlarmStr(vmAlarmData[6] + (vmAlarmData[7] / 16) * 256);
             vmAlarmList[1] = strInfo;
@@ -1089,7 +1088,7 @@ namespace SyneTia.ViewModel
         /// </summary>
         public static byte[] vmAlarmData = new byte[140];
         /// <summary>
-        /// ParseEventAlarm writes slots 0..48. Slots 49..69 are never set here and stay null.
+        /// ParseEventAlarm writes slots 0..54. Slots 55..69 are never set here and stay null.
         /// </summary>
         public static string[] vmAlarmList = new string[70];
         #endregion
