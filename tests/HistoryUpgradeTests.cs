@@ -155,7 +155,7 @@ namespace SyneTia.Tests
             Assert.Equal(Crc(0x81, 0x03, 0x30, 0x01, 0x00, 0x01), NextFrame());
             for (int i = 0; i < 5; i++)
             {
-                comm.CanPostTimeoutMsg(1000);
+                comm.PostTimeoutMsg(1000);
                 Pump(() => vmStaticData.vmEventResult.Any(r => r.ResultID == 0x3000) || Tip.Text.EndsWith("失败"));
             }
 
@@ -386,7 +386,7 @@ namespace SyneTia.Tests
                 if (f.Length > 0 && f[2] == 0x0F && f[3] == 0x01)
                 {
                     requests++;
-                    comm.CanPostTimeoutMsg(1000);
+                    comm.PostTimeoutMsg(1000);
                 }
                 return vmStaticData.vmUpgradeStep == 0;
             }, 5000);

@@ -306,7 +306,7 @@ namespace SyneTia.Tests
             Click(write, "btnSetParam5_Click");
             Assert.Equal(5, Written(SentModbus())[0x11F].Single());
 
-            comm.CanPostTimeoutMsg(1000); // no answer within the request's 1000 ms
+            comm.PostTimeoutMsg(1000); // no answer within the request's 1000 ms
 
             Pump(() => Icon("btnSetParam5Result") != 2);
             Assert.Equal(0, Icon("btnSetParam5Result"));

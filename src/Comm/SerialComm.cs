@@ -125,7 +125,7 @@ namespace SyneTia.Comm
 
             m_receiveTimeOut = Math.Min(m_receiveTimeOut + 100, ReceiveTimeOutLimit);
             PostCommSt(m_receiveTimeOut < ReceiveTimeOutLimit);
-            CanPostTimeoutMsg(100);
+            PostTimeoutMsg(100);
         }
 
         /// <summary>
@@ -207,7 +207,7 @@ namespace SyneTia.Comm
         /// Ages every pending request by elapsedMs. One that runs out is removed and its id is
         /// posted with WParam 0 (timeout). Used by both links.
         /// </summary>
-        public void CanPostTimeoutMsg(int elapsedMs)
+        public void PostTimeoutMsg(int elapsedMs)
         {
             List<vmStaticData.EventResult> list = vmStaticData.vmEventResult;
             for (int i = 0; i < list.Count; i++)

@@ -597,7 +597,7 @@ namespace SyneTia.Forms
                 CanComm canComm = new CanComm();
                 canComm.AddBytesToEventSendBuf(0x0400FF80u, 0, null);
             }
-            m_SerialPort.CanPostTimeoutMsg(100);
+            m_SerialPort.PostTimeoutMsg(100);
         }
         #endregion
 
