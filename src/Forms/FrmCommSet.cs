@@ -18,7 +18,7 @@ namespace SyneTia.Forms
         }
 
         public CanDrvInterface m_canDev = new CanDrvInterface();
-        Comm.SerialComm m_SerialPort = new Comm.SerialComm();
+        Comm.SerialComm m_SerialComm = new Comm.SerialComm();
         #region  串口获取名字
 
         private String[] SerialPortName = new String[256];
@@ -36,7 +36,7 @@ namespace SyneTia.Forms
         }
         public void SerialProcessInit()
         {
-            m_SerialPort.ProcessSerialInit();
+            m_SerialComm.ProcessSerialInit();
         }
 
         private void FrmCommSet_Load(object sender, EventArgs e)
@@ -46,7 +46,7 @@ namespace SyneTia.Forms
         }
         private void InitSerialComm()
         {
-            m_SerialPort.BandSerialPort(serialPort, m_FatherFrm.Handle);
+            m_SerialComm.BandSerialPort(serialPort, m_FatherFrm.Handle);
             LoadPortDeviceName();
             cbSerialBaudRate.SelectedIndex = 0;
             cbParity.SelectedIndex = 0;
@@ -153,12 +153,12 @@ namespace SyneTia.Forms
             _closing = false;
             try
             {
-                m_SerialPort.OpenPort(cbSerialNo.Text, Convert.ToInt32(cbSerialBaudRate.Text), StopBits.One, (Parity)cbParity.SelectedIndex);
+                m_SerialComm.OpenPort(cbSerialNo.Text, Convert.ToInt32(cbSerialBaudRate.Text), StopBits.One, (Parity)cbParity.SelectedIndex);
                 // Detached first, so a reopen (also the one from the receive handler's catch block)
                 // leaves one handler on the port.
-                m_SerialPort.m_serialPort.DataReceived -= mySerialPort_DataReceived;
-                m_SerialPort.m_serialPort.DataReceived += mySerialPort_DataReceived;
-                m_SerialPort.PostCommSt(false);
+                m_SerialComm.m_serialPort.DataReceived -= mySerialPort_DataReceived;
+                m_SerialComm.m_serialPort.DataReceived += mySerialPort_DataReceived;
+                m_SerialComm.PostCommSt(false);
                 vmStaticData.vmCommType = vmStaticData.eCommType.E_COMM_SERIAL;
                 this.Hide();
             }
@@ -166,7 +166,7 @@ namespace SyneTia.Forms
             catch (Exception ex)
             {
                 ExitSerialRecvThread();
-                m_SerialPort.ClosePort();
+                m_SerialComm.ClosePort();
 
                 vmStaticData.vmCommType = vmStaticData.eCommType.E_COMM_NONE;
                 if (vmStaticData.vmLanguage == "zh-CN")
@@ -178,7 +178,7 @@ namespace SyneTia.Forms
                     btnOpen.Text = "Open port";
                 }
                 labelTip.Visible = true;
-                m_SerialPort.PostCommSt(false);
+                m_SerialComm.PostCommSt(false);
                 Console.WriteLine("发生异常：" + ex.ToString());
             }
         }
@@ -229,9 +229,9 @@ namespace SyneTia.Forms
                     {
                         btnOpen.Text = "Open port";
                     }
-                    m_SerialPort.ClosePort();
+                    m_SerialComm.ClosePort();
                     vmStaticData.vmCommType = vmStaticData.eCommType.E_COMM_NONE;
-                    m_SerialPort.PostCommSt(false);
+                    m_SerialComm.PostCommSt(false);
                 }
             }
         }
@@ -287,7 +287,7 @@ namespace SyneTia.Forms
                 {
                     String rs485_data = BitConverter.ToString(buffer);
                     Console.WriteLine(DateTime.Now.TimeOfDay.ToString() + " DORNEVEL serial port receive: " + rs485_data);
-                    m_SerialPort.setReceiveState();
+                    m_SerialComm.setReceiveState();
                     //自检、关机、蓝牙地址检测称重不复位
                     if (vmStaticData.vmCheckAt == 2)
                     {
@@ -331,7 +331,7 @@ namespace SyneTia.Forms
                         if (crcvalue[0] == 0 && crcvalue[1] == 0)
                         {
                             Console.WriteLine(DateTime.Now.TimeOfDay.ToString() + "=+=+=+=+=+=  DORNEVEL serial port receive: success!!!=+=+=+=+=+=");
-                            m_SerialPort.ProcessRcvMsg(0, common.tempbuf);
+                            m_SerialComm.ProcessRcvMsg(0, common.tempbuf);
                         }
                         // The buffer is kept while fewer than 8 bytes have arrived, so a reply
                         // split across several DataReceived events is put back together. Once 8 or
@@ -349,7 +349,7 @@ namespace SyneTia.Forms
                         {
                             Console.WriteLine(DateTime.Now.TimeOfDay.ToString() + "=+=+=+=+=+=  DORNEVEL serial port receive: success!!!=+=+=+=+=+=");
                             //解析数据
-                            m_SerialPort.ProcessRcvMsg(0, common.tempbuf);
+                            m_SerialComm.ProcessRcvMsg(0, common.tempbuf);
                         }
                         // As for 0x06 and 0x10, a partial 0x03 reply is kept until its full
                         // length, 5 plus the count, has arrived, and is then dropped.
@@ -387,7 +387,7 @@ namespace SyneTia.Forms
         {
             if (vmStaticData.CheckPortSerial())
             {
-                m_SerialPort.ProcessSendMsg();
+                m_SerialComm.ProcessSendMsg();
             }
         }
 
@@ -489,7 +489,7 @@ namespace SyneTia.Forms
                         {
                             realData[i] = common.modbusBuf[i];
                         }
-                        m_SerialPort.ProcessRcvMsg(0, realData);
+                        m_SerialComm.ProcessRcvMsg(0, realData);
                     }
                     else
                     {
@@ -539,8 +539,8 @@ namespace SyneTia.Forms
                     ReceiveTimeOut = 0;
                     String hexData = BitConverter.ToString(receiveData);
                     Console.WriteLine(DateTime.Now.TimeOfDay.ToString() +" CAN Rec ---- Id: " + Convert.ToString(ReceiveId, 16) + " ,Data: " + hexData);
-                    m_SerialPort.ProcessRecMsg(ReceiveId, dataLen, receiveData);
-                    m_SerialPort.PostCommSt(true);
+                    m_SerialComm.ProcessRecMsg(ReceiveId, dataLen, receiveData);
+                    m_SerialComm.PostCommSt(true);
                 }
             } while (IfHasData);
         }
@@ -582,11 +582,11 @@ namespace SyneTia.Forms
             if (ReceiveTimeOut >= 5000)
             {
                 ReceiveTimeOut = 5000;
-                m_SerialPort.PostCommSt(false);
+                m_SerialComm.PostCommSt(false);
             }
             else
             {
-                m_SerialPort.PostCommSt(true);
+                m_SerialComm.PostCommSt(true);
             }
             // Every 2 s a poll frame with ID 0x0400FF80 and no data is queued. Clearing the count
             // here keeps the modulo tests aligned to this 2 s cycle.
@@ -597,7 +597,7 @@ namespace SyneTia.Forms
                 CanComm canComm = new CanComm();
                 canComm.AddBytesToEventSendBuf(0x0400FF80u, 0, null);
             }
-            m_SerialPort.PostTimeoutMsg(100);
+            m_SerialComm.PostTimeoutMsg(100);
         }
         #endregion
 
@@ -646,7 +646,7 @@ namespace SyneTia.Forms
             {
                 m_canDev.CloseCan(m_devtype, m_devind, m_canind);
                 vmStaticData.vmCommType = vmStaticData.eCommType.E_COMM_NONE;
-                m_SerialPort.PostCommSt(false);
+                m_SerialComm.PostCommSt(false);
                 if (vmStaticData.CheckLangIsChinese())
                 {
                     btn_openCan.Text = "打开CAN";
@@ -691,13 +691,13 @@ namespace SyneTia.Forms
                     vmStaticData.vmCommType = vmStaticData.eCommType.E_COMM_CAN;
                     labelCanTip.Visible = false;
                     ReceiveTimeOut = 0;
-                    m_SerialPort.PostCommSt(true);
+                    m_SerialComm.PostCommSt(true);
                     this.Hide();
                     Thread.Sleep(10);
                 }
                 else
                 {
-                    m_SerialPort.PostCommSt(false);
+                    m_SerialComm.PostCommSt(false);
                     labelCanTip.Visible = true;
                 }
             }
